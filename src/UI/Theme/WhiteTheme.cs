@@ -1,0 +1,672 @@
+using System;
+using System.Linq;
+using Peldenia.UI.Theme.Interface;
+using System.Windows.Forms;
+using System.Drawing;
+using Peldenia.UI.Containers;
+using System.Drawing.Drawing2D;
+using Peldenia.Tool;
+using Peldenia.UI.Enumeration;
+
+namespace Peldenia.UI.Theme
+{
+    public partial class WhiteTheme : IDvTheme
+    {
+        /// <summary>
+        /// 패널 스킨 그리기
+        /// </summary>       
+
+        public void DrawPanel(Graphics g, DvPanel c)
+        {
+            // Every skin method sets the same quality flags, because the Graphics handed in may
+            // still carry settings from an earlier paint.
+            g.SmoothingMode = SmoothingMode.HighQuality;
+            g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            ExtendsGraphics ext = new ExtendsGraphics(g);
+            SolidBrush sbrBrush = new SolidBrush(Color.Black);
+            Pen pPen = new Pen(Color.Black);
+            StringFormat stringFormat = new StringFormat()
+            {
+                Alignment = StringAlignment.Center,
+                LineAlignment = StringAlignment.Center,
+            };
+
+            // The theme's shared colours are the defaults. LOCAL mode below replaces them with the
+            // control's own colours.
+            Color colorBackDefault = BackColor;
+            Color colorBorderDefault = BorderColor;
+            Color colorContentDefault = BackColor;
+            Color colorTitle = TitleBarColor;
+            Color colorText = TextColor;
+
+            if (c.DrawMode == DvDrawMode.LOCAL)
+            {
+                // In LOCAL mode the area outside the rounded corners takes the parent's colour, so
+                // the corners blend into whatever the panel sits on. Without a parent, the panel's
+                // own BackColor is used.
+                colorBackDefault = c.Parent != null ? c.Parent.BackColor : c.BackColor;
+                colorContentDefault = c.BackColor;
+                colorBorderDefault = c.BorderColor;
+                colorTitle = c.TitleBarColor;
+                colorText = c.TextColor;
+            }
+
+            // Width and height are cut by one pixel so the pen stroke of the border stays inside
+            // the client area. The extra height step leaves a bottom row for the drop shadow,
+            // which is the same rectangle moved down by one.
+            Rectangle RectBigBorder = new Rectangle(0, 0, c.Width - 1, c.Height - 2);
+            Rectangle RectDropShadow = new Rectangle(0, 1, c.Width - 1, c.Height - 2);
+            Rectangle RectTitleBarBorder = new Rectangle(0, 0, c.Width - 1, c.TitleHeight);
+
+            // The highlight rectangle grows by 1 on each side, so the gradient brush reaching the
+            // title bar edges already has its end colours.
+            Rectangle RectTitleBarHighlight = new Rectangle(0, 0, c.Width - 1, c.TitleHeight);
+            RectTitleBarHighlight.Inflate(1, 1);
+
+            // The bevel shrinks by 1 on each side, so the light inner line sits just inside the
+            // title bar border.
+            Rectangle RectTitleBarBevel = new Rectangle(0, 0, c.Width - 1, c.TitleHeight);
+            RectTitleBarBevel.Inflate(-1, -1);
+
+            // The title text starts 7 px in from the left edge. With a 200 px wide panel, the text
+            // box is x = 7 and width 192.
+            Rectangle RectTitle = new Rectangle(RectTitleBarBorder.X + 7, RectTitleBarBorder.Y, RectTitleBarBorder.Width - 7, RectTitleBarBorder.Height);
+
+            // Clearing first matters because the rounded fills leave the corners untouched, and
+            // those must show the background colour.
+            g.Clear(colorBackDefault);
+
+            // The shadow is drawn before the body fill. The body then covers all of the shadow
+            // except the one-pixel strip below it.
+            pPen.Color = ColorTool.TransformHSV(colorBackDefault, 1, 1, ShadowBright);
+            ext.DrawRoundRectangle(pPen, RectDropShadow, 5);
+
+            sbrBrush.Color = colorContentDefault;
+            ext.FillRoundRectangle(sbrBrush, RectBigBorder, 5);
+
+            Color llc;
+            Color lhc;
+            LinearGradientBrush brush;
+            Pen pen;
+
+            // The title bar is painted in layers, each over the last: base colour, a translucent
+            // white-to-black gloss, the bevel line, the divider lines, then the text.
+            if (c.TitleDraw)
+            {
+                sbrBrush.Color = colorTitle;
+                ext.FillRoundRectangleHalfUp(sbrBrush, RectTitleBarBorder, 5);
+
+                // Both ends of the gloss are 50 alpha, so the title colour shows through. The top
+                // is lighter and the bottom darker (the angle of 90 runs top to bottom).
+                llc = Color.FromArgb(50, Color.White);
+                lhc = Color.FromArgb(50, Color.Black);
+                using (brush = new LinearGradientBrush(RectTitleBarHighlight, llc, lhc, 90))
+                    ext.FillRoundRectangleHalfUp(brush, RectTitleBarBorder, 5);
+
+                // The bevel fades from BevelAlpha white at the top to fully transparent, so only
+                // the upper edge of the title bar looks lit.
+                llc = Color.FromArgb(BevelAlpha, Color.White);
+                lhc = Color.FromArgb(0, Color.White);
+                using (brush = new LinearGradientBrush(RectTitleBarBorder, llc, lhc, 90))
+                using (pen = new Pen(brush))
+                    ext.DrawRoundRectangleHalfUp(pen, RectTitleBarBevel, 5);
+
+                // The border-coloured line under the title bar, with the darker line one pixel
+                // below it, forms the split between the title and the content.
+                pPen.Color = colorBorderDefault;
+                g.DrawLine(pPen, RectTitleBarBorder.Left, RectTitleBarBorder.Bottom, RectTitleBarBorder.Right, RectTitleBarBorder.Bottom);
+                pPen.Color = ColorTool.TransformHSV(colorContentDefault, 1, 1, ShadowBright);
+                g.DrawLine(pPen, RectTitleBarBorder.Left, RectTitleBarBorder.Bottom + 1, RectTitleBarBorder.Right, RectTitleBarBorder.Bottom + 1);
+
+                if (c.TitleIcon != null)
+                {
+                    // The shadow text comes first in the darkened title colour, and the real text
+                    // is drawn over it in the text colour.
+                    llc = ColorTool.TransformHSV(colorTitle, 1, 1, ShadowBright);
+                    lhc = colorText;
+                    DrawingTool.DrawTextIconSH(g, RectTitle, llc, c.Font, c.Title, DvContentAlignment.MiddleLeft, c.TitleIcon, DvTextIconAlignment.LR_IconText);
+                    DrawingTool.DrawTextIcon(g, RectTitle, lhc, c.Font, c.Title, DvContentAlignment.MiddleLeft, c.TitleIcon, DvTextIconAlignment.LR_IconText);
+                }
+                else
+                {
+                    llc = ColorTool.TransformHSV(colorTitle, 1, 1, ShadowBright);
+                    lhc = colorText;
+                    DrawingTool.DrawTextSH(g, RectTitle, llc, c.Font, c.Title, Enumeration.DvContentAlignment.MiddleLeft);
+                    DrawingTool.DrawText(g, RectTitle, lhc, c.Font, c.Title, Enumeration.DvContentAlignment.MiddleLeft);
+                }
+            }
+
+            // The outer border is drawn last, so no earlier fill or gradient covers it.
+            pPen.Color = colorBorderDefault;
+            ext.DrawRoundRectangle(pPen, RectBigBorder, 5);
+
+            // These three were created here and are freed here. The gradient brushes and pens were
+            // freed already by their using blocks.
+            stringFormat.Dispose();
+            pPen.Dispose();
+            sbrBrush.Dispose();
+        }
+
+        /// <summary>
+        /// 그룹 박스 스킨 그리기
+        /// </summary>   
+        public void DrawGroupBox(Graphics g, DvGroupBox c)
+        {
+            // The group box frame starts halfway down the title height, so the caption sits across
+            // the top border line.
+            g.SmoothingMode = SmoothingMode.HighQuality;
+            g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            ExtendsGraphics ext = new ExtendsGraphics(g);
+            SolidBrush sbrBrush = new SolidBrush(Color.Black);
+            Pen pPen = new Pen(Color.Black);
+            StringFormat stringFormat = new StringFormat()
+            {
+                Alignment = StringAlignment.Center,
+                LineAlignment = StringAlignment.Center,
+            };
+
+            Color colorBackDefault = BackColor;
+            Color colorBorderDefault = BorderColor;
+            Color colorText = TextColor;
+
+            if (c.DrawMode == DvDrawMode.LOCAL)
+            {
+                colorBackDefault = c.BackColor;
+                colorBorderDefault = c.BorderColor;
+                colorText = c.TextColor;
+            }
+
+            // The caption height is the taller of one text line and the icon, plus 4. For example,
+            // a 15 px font line and a 16 px icon give 16 + 4 = 20.
+            int w_text = 0;
+            // The letter "H" only gives the font's line height. The caption width is measured from
+            // the real title below.
+            int h_text = (int)Math.Max(g.MeasureString("H", c.Font).Height, c.TitleIcon != null ? c.TitleIcon.Height : 0) + 4;
+            // HighLightAlpha is added to the measured width as extra room around the caption.
+            if (c.TitleIcon != null)
+                w_text = (int)DrawingTool.MessureTextIcon(g, c.Font, c.Title, c.TitleIcon) + HighLightAlpha;
+            else
+                w_text = (int)DrawingTool.MessureText(g, c.Font, c.Title) + HighLightAlpha;
+
+            Rectangle RectBigBorder = new Rectangle(0, 0, c.Width - 1, c.Height - 2);
+            Rectangle RectDropShadow = new Rectangle(0, 1, c.Width - 1, c.Height - 2);
+            // The caption box is 10 px in from the left and starts at the top edge. Its middle
+            // lines up with the top of the frame.
+            Rectangle RectTitle = new Rectangle(10, 0, w_text, h_text);
+
+            // Content, bevel and shadow all start at h_text / 2 and are shorter by the same
+            // amount. With h_text = 20, the frame starts at y = 10.
+            Rectangle RectContent = new Rectangle(0, h_text / 2, RectBigBorder.Width, RectBigBorder.Height - h_text / 2);
+            Rectangle RectBevel = new Rectangle(0, h_text / 2, RectBigBorder.Width, RectBigBorder.Height - h_text / 2);
+            RectBevel.Inflate(-1, -1);
+            Rectangle RectDropShadowBevel = new Rectangle(0, h_text / 2, RectBigBorder.Width, RectBigBorder.Height - h_text / 2);
+            // The shadow is the frame moved down by 1, so its lower edge shows below the frame.
+            RectDropShadowBevel.Offset(0, 1);
+
+            // The whole surface first takes the parent's colour, so the area above the frame and
+            // around the corners matches the surroundings.
+            if (c.Parent != null)
+                g.Clear(c.Parent.BackColor);
+            else
+                g.Clear(colorBackDefault);
+
+            pPen.Color = ColorTool.TransformHSV(colorBackDefault, 1, 1, ShadowBright);
+            ext.DrawRoundRectangle(pPen, RectDropShadowBevel, 5);
+
+            // In the group box, content and drop shadow are both based on the box background
+            // colour, not on a separate content colour.
+            sbrBrush.Color = colorBackDefault;
+            ext.FillRoundRectangle(sbrBrush, RectContent, 5);
+            pPen.Color = colorBorderDefault;
+            ext.DrawRoundRectangle(pPen, RectContent, 5);
+
+            // The inner bevel fades from 37 alpha white to transparent from top to bottom, giving
+            // a faint light upper edge.
+            Color llc = Color.FromArgb(37, Color.White);
+            Color lhc = Color.FromArgb(0, Color.White);
+            using (LinearGradientBrush brush = new LinearGradientBrush(RectContent, llc, lhc, 90))
+            using (Pen pen = new Pen(brush))
+                ext.DrawRoundRectangle(pen, RectBevel, 5);
+
+            // The caption box is filled over the frame's top line so the line seems to stop behind
+            // the text. The brush rectangle is 1 px larger on each side so the blend reaches the
+            // edges.
+            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(RectTitle.X - 1, RectTitle.Y - 1, RectTitle.Width + 2, RectTitle.Height + 2), c.Parent.BackColor, colorBackDefault, 90))
+            {
+                // The top 45 % of the caption takes the parent colour and the lower half takes the
+                // box colour. The short step from 0.45 to 0.5 puts a soft split right where the
+                // frame line runs under the caption.
+                ColorBlend cb = new ColorBlend();
+                cb.Positions = new float[] { 0, 0.45f, 0.5f, 1 };
+                cb.Colors = new Color[] { c.Parent.BackColor, c.Parent.BackColor, colorBackDefault, colorBackDefault };
+                brush.InterpolationColors = cb;
+
+                g.FillRectangle(brush, RectTitle);
+            }
+
+            // The shadow text comes first, then the real text over it. Both are centred in the
+            // caption box.
+            if (c.TitleIcon != null)
+            {
+                llc = ColorTool.TransformHSV(colorBackDefault, 1, 1, ShadowBright);
+                lhc = colorText;
+                DrawingTool.DrawTextIconSH(g, RectTitle, llc, c.Font, c.Title, DvContentAlignment.MiddleCenter, c.TitleIcon, DvTextIconAlignment.LR_IconText);
+                DrawingTool.DrawTextIcon(g, RectTitle, lhc, c.Font, c.Title, DvContentAlignment.MiddleCenter, c.TitleIcon, DvTextIconAlignment.LR_IconText);
+            }
+            else
+            {
+                llc = ColorTool.TransformHSV(colorBackDefault, 1, 1, ShadowBright);
+                lhc = colorText;
+                DrawingTool.DrawTextSH(g, RectTitle, llc, c.Font, c.Title, Enumeration.DvContentAlignment.MiddleCenter);
+                DrawingTool.DrawText(g, RectTitle, lhc, c.Font, c.Title, Enumeration.DvContentAlignment.MiddleCenter);
+            }
+
+            stringFormat.Dispose();
+            pPen.Dispose();
+            sbrBrush.Dispose();
+        }
+
+        /// <summary>
+        /// 탭 컨트롤 스킨 그리기
+        /// </summary>   
+        public void DrawTabControl(Graphics g, DvTabControl c)
+        {
+            // Tabs are drawn in two passes. First every unselected tab is drawn, then the selected
+            // tab is drawn last, so it overlaps its neighbours and the page frame.
+            g.SmoothingMode = SmoothingMode.HighQuality;
+            g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            ExtendsGraphics ext = new ExtendsGraphics(g);
+            SolidBrush sbrBrush = new SolidBrush(Color.Black);
+            Pen pPen = new Pen(Color.Black);
+            StringFormat stringFormat = new StringFormat()
+            {
+                Alignment = StringAlignment.Center,
+                LineAlignment = StringAlignment.Center,
+            };
+
+            Color colorBackDefault = BackColor;
+            Color colorTabDefault = TabColor;
+            Color colorTabBorderDefault = TabBorderColor;
+            Color colorTabTitleDefault = TabTitleColor;
+            Color colorSelectedTabDefault = SelectedTabColor;
+            Color colorSelectedTabBorderDefault = SelectedTabBorderColor;
+            Color colorFrameDefault = FrameColor;
+
+            // This control uses DvDrawMode as its property name, unlike the DrawMode used by the
+            // panel and the group box.
+            if (c.DvDrawMode == DvDrawMode.LOCAL)
+            {
+                colorBackDefault = c.BackColor;
+                colorTabDefault = c.TabColor;
+                colorTabBorderDefault = c.TabBorderColor;
+                colorTabTitleDefault = c.TabTitleColor;
+                colorSelectedTabDefault = c.SelectedTabColor;
+                colorSelectedTabBorderDefault = c.SelectedTabBorderColor;
+                colorFrameDefault = c.FrameColor;
+            }
+
+            // The frame colour fills the whole control, including the strip behind the tabs and
+            // the gaps between them.
+            g.Clear(colorFrameDefault);
+
+            // gap trims each tab on the side facing the page, and gap2 trims its far edge, so
+            // neighbouring tabs stay apart.
+            int gap = 3;
+            int gap2 = 3;
+            int en_alpha = EnableAlpha;
+            for (int i = 0; i < c.TabPages.Count; i++)
+            {
+                TabPage tab = c.TabPages[i];
+                // Tab icons are matched by tab text. When several entries share a text, the first
+                // one wins. With no match, DefaultTabIcon is used if it has a bitmap.
+                DvTabIcon ticon = c.TabIconList.Where(_ => (_.Text == tab.Text)).FirstOrDefault();
+                Bitmap bmpIcon = ticon != null ? ticon.TabIcon : null;
+                if (bmpIcon == null && c.DefaultTabIcon != null && c.DefaultTabIcon.TabIcon != null)
+                    bmpIcon = c.DefaultTabIcon.TabIcon;
+
+                // The icon lookup runs before this skip, but the selected tab is drawn in the
+                // second pass.
+                if (tab == c.SelectedTab)
+                    continue;
+
+                if (c.Alignment == TabAlignment.Top)
+                {
+                    // For a top tab of 0,0,80,24 the drawn tab is 0,3,77,21. It loses 3 px at the
+                    // top and 3 px at the right.
+                    Rectangle trect = c.GetTabRect(i);
+                    Rectangle rect = new Rectangle(trect.X, trect.Y + gap, trect.Width - gap2, trect.Height - gap);
+
+                    var borderColor = colorTabBorderDefault;
+                    var backColor = colorTabDefault;
+                    var frontColor = colorTabTitleDefault;
+
+                    sbrBrush.Color = backColor;
+                    // Only the top corners are rounded, so the open edge of the tab meets the
+                    // page.
+                    ext.FillRoundRectangleHalfUp(sbrBrush, rect, 5);
+
+                    pPen.Color = borderColor;
+                    ext.DrawRoundRectangleHalfUp(pPen, rect, 5);
+
+                    if (c.TabIconList != null && bmpIcon != null)
+                    {
+                        string tat = tab.Text;
+                        // Top tabs use the Comp text and icon helpers. The other sides use the
+                        // plain DrawTextIcon helpers.
+                        DrawingTool.DrawTextIconCompSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        DrawingTool.DrawTextIconComp(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                    }
+                    else
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                        DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                    }
+
+                    // The EnableAlpha overlay sits 3 px inside the tab on every side. It is
+                    // skipped when the tab is 6 px or less in either direction, since that would
+                    // give a zero or negative size.
+                    if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
+                    {
+                        // The tab's own back colour is laid over its label at EnableAlpha, which
+                        // tints unselected tabs.
+                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
+                    }
+                }
+                else if (c.Alignment == TabAlignment.Bottom)
+                {
+                    Rectangle trect = c.GetTabRect(i);
+                    // Bottom tabs keep their top edge, which touches the page, and lose gap at the
+                    // bottom.
+                    Rectangle rect = new Rectangle(trect.X, trect.Y, trect.Width - gap2, trect.Height - gap);
+
+                    var borderColor = colorTabBorderDefault;
+                    var backColor = colorTabDefault;
+                    var frontColor = colorTabTitleDefault;
+
+                    sbrBrush.Color = backColor;
+                    ext.FillRoundRectangleHalfDn(sbrBrush, rect, 5);
+
+                    pPen.Color = borderColor;
+                    ext.DrawRoundRectangleHalfDn(pPen, rect, 5);
+
+                    if (c.TabIconList != null && bmpIcon != null)
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextIconSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        DrawingTool.DrawTextIcon(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                    }
+                    else
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                        DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                    }
+
+                    if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
+                    {
+                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
+                    }
+                }
+                else if (c.Alignment == TabAlignment.Left)
+                {
+                    Rectangle trect = c.GetTabRect(i);
+                    // Left tabs move right by gap2 and narrow by the same amount, which leaves a
+                    // gap on the outer left side.
+                    Rectangle rect = new Rectangle(trect.X + gap2, trect.Y, trect.Width - gap2, trect.Height - gap);
+
+                    var borderColor = colorTabBorderDefault;
+                    var backColor = colorTabDefault;
+                    var frontColor = colorTabTitleDefault;
+
+                    sbrBrush.Color = backColor;
+                    // Only the left corners are rounded. The right edge meets the page.
+                    ext.FillRoundRectangleHalfLT(sbrBrush, rect, 5);
+
+                    pPen.Color = borderColor;
+                    ext.DrawRoundRectangleHalfLT(pPen, rect, 5);
+
+                    if (c.TabIconList != null && bmpIcon != null)
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextIconSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        DrawingTool.DrawTextIcon(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                    }
+                    else
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                        DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                    }
+
+                    if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
+                    {
+                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
+                    }
+                }
+                else if (c.Alignment == TabAlignment.Right)
+                {
+                    Rectangle trect = c.GetTabRect(i);
+                    // Right tabs keep their left edge, which touches the page, and lose gap2 on
+                    // the outer right.
+                    Rectangle rect = new Rectangle(trect.X, trect.Y, trect.Width - gap2, trect.Height - gap);
+
+                    var borderColor = colorTabBorderDefault;
+                    var backColor = colorTabDefault;
+                    var frontColor = colorTabTitleDefault;
+
+                    sbrBrush.Color = backColor;
+                    ext.FillRoundRectangleHalfRT(sbrBrush, rect, 5);
+
+                    pPen.Color = borderColor;
+                    ext.DrawRoundRectangleHalfRT(pPen, rect, 5);
+
+                    if (c.TabIconList != null && bmpIcon != null)
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextIconSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        DrawingTool.DrawTextIcon(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                    }
+                    else
+                    {
+                        string tat = tab.Text;
+                        DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                        DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                    }
+
+                    if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
+                    {
+                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
+                    }
+                }
+            }
+
+            if (c.SelectedTab != null)
+            {
+                // The index is checked again because GetTabRect needs a valid position in
+                // TabPages.
+                int i = c.TabPages.IndexOf(c.SelectedTab);
+                if (i >= 0 && i < c.TabPages.Count)
+                {
+                    DvTabIcon ticon = c.TabIconList.Where(_ => (_.Text == c.SelectedTab.Text)).FirstOrDefault();
+                    Bitmap bmpIcon = ticon != null ? ticon.TabIcon : null;
+                    if (bmpIcon == null && c.DefaultTabIcon != null && c.DefaultTabIcon.TabIcon != null)
+                        bmpIcon = c.DefaultTabIcon.TabIcon;
+
+                    if (c.Alignment == TabAlignment.Top)
+                    {
+                        TabPage SelectedTab = c.SelectedTab;
+                        Rectangle trect = c.GetTabRect(i);
+                        Rectangle rect = new Rectangle(trect.X, trect.Y + gap, trect.Width - gap2, trect.Height - gap);
+
+                        var borderColor = colorSelectedTabBorderDefault;
+                        var backColor = colorSelectedTabDefault;
+                        var frontColor = colorTabTitleDefault;
+
+                        sbrBrush.Color = backColor;
+                        ext.FillRoundRectangleHalfUp(sbrBrush, rect, 5);
+
+                        pPen.Color = borderColor;
+                        ext.DrawRoundRectangleHalfUp(pPen, rect, 5);
+
+                        // The page area is filled and outlined in the selected tab colour. It is
+                        // grown by 2 px up and left, so its border meets the tab's edge.
+                        Rectangle LastRect = new Rectangle(SelectedTab.Bounds.Left - 2, SelectedTab.Bounds.Top - 2, SelectedTab.Width + 2, (SelectedTab.Height + 2));
+                        sbrBrush.Color = backColor;
+                        g.FillRectangle(sbrBrush, LastRect);
+                        pPen.Color = borderColor;
+                        g.DrawRectangle(pPen, LastRect);
+
+                        // A line in the tab colour over the tab's bottom edge removes the border
+                        // between the tab and the page, so the two look like one shape. The ends
+                        // are kept 1 px in to leave the tab's side borders.
+                        pPen.Color = backColor;
+                        g.DrawLine(pPen, rect.Left + 1, rect.Bottom, rect.Right - 1, rect.Bottom);
+
+                        if (c.TabIconList != null && bmpIcon != null)
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextIconCompSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                            DrawingTool.DrawTextIconComp(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        }
+                        else
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                            DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                        }
+                    }
+                    else if (c.Alignment == TabAlignment.Bottom)
+                    {
+                        TabPage SelectedTab = c.SelectedTab;
+                        Rectangle trect = c.GetTabRect(i);
+                        Rectangle rect = new Rectangle(trect.X, trect.Y, trect.Width - gap2, trect.Height - gap);
+
+                        var borderColor = colorSelectedTabBorderDefault;
+                        var backColor = colorSelectedTabDefault;
+                        var frontColor = colorTabTitleDefault;
+
+                        sbrBrush.Color = backColor;
+                        ext.FillRoundRectangleHalfDn(sbrBrush, rect, 5);
+
+                        pPen.Color = borderColor;
+                        ext.DrawRoundRectangleHalfDn(pPen, rect, 5);
+
+                        // For bottom tabs the page rectangle reaches 1 px further down (+3 instead
+                        // of +2), so it meets the tab below it.
+                        Rectangle LastRect = new Rectangle(SelectedTab.Bounds.Left - 2, SelectedTab.Bounds.Top - 1, SelectedTab.Width + 2, (SelectedTab.Height + 3));
+                        sbrBrush.Color = backColor;
+                        g.FillRectangle(sbrBrush, LastRect);
+                        pPen.Color = borderColor;
+                        g.DrawRectangle(pPen, LastRect);
+
+                        pPen.Color = backColor;
+                        // This erases the tab's top border, where a bottom tab meets the page.
+                        g.DrawLine(pPen, rect.Left + 1, rect.Top, rect.Right - 1, rect.Top);
+
+                        if (c.TabIconList != null && bmpIcon != null)
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextIconSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                            DrawingTool.DrawTextIcon(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        }
+                        else
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                            DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                        }
+                    }
+                    else if (c.Alignment == TabAlignment.Left)
+                    {
+                        TabPage SelectedTab = c.SelectedTab;
+                        Rectangle trect = c.GetTabRect(i);
+                        Rectangle rect = new Rectangle(trect.X + gap2, trect.Y, trect.Width - gap2, trect.Height - gap);
+
+                        var borderColor = colorSelectedTabBorderDefault;
+                        var backColor = colorSelectedTabDefault;
+                        var frontColor = colorTabTitleDefault;
+
+                        sbrBrush.Color = backColor;
+                        ext.FillRoundRectangleHalfLT(sbrBrush, rect, 5);
+
+                        pPen.Color = borderColor;
+                        ext.DrawRoundRectangleHalfLT(pPen, rect, 5);
+                        Rectangle LastRect = new Rectangle(SelectedTab.Bounds.Left - 2, SelectedTab.Bounds.Top - 2, SelectedTab.Width + 2, (SelectedTab.Height + 2));
+                        sbrBrush.Color = backColor;
+                        g.FillRectangle(sbrBrush, LastRect);
+                        pPen.Color = borderColor;
+                        g.DrawRectangle(pPen, LastRect);
+
+                        pPen.Color = backColor;
+                        // This erases the right edge of a left tab, where it meets the page.
+                        g.DrawLine(pPen, rect.Right, rect.Top + 1, rect.Right, rect.Bottom - 1);
+
+                        if (c.TabIconList != null && bmpIcon != null)
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextIconSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                            DrawingTool.DrawTextIcon(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        }
+                        else
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                            DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                        }
+                    }
+                    else if (c.Alignment == TabAlignment.Right)
+                    {
+                        TabPage SelectedTab = c.SelectedTab;
+                        Rectangle trect = c.GetTabRect(i);
+                        Rectangle rect = new Rectangle(trect.X, trect.Y, trect.Width - gap2, trect.Height - gap);
+
+                        var borderColor = colorSelectedTabBorderDefault;
+                        var backColor = colorSelectedTabDefault;
+                        var frontColor = colorTabTitleDefault;
+
+                        sbrBrush.Color = backColor;
+                        ext.FillRoundRectangleHalfRT(sbrBrush, rect, 5);
+
+                        pPen.Color = borderColor;
+                        ext.DrawRoundRectangleHalfRT(pPen, rect, 5);
+
+                        // For right tabs the page rectangle reaches 1 px further right (+3), so it
+                        // meets the tab.
+                        Rectangle LastRect = new Rectangle(SelectedTab.Bounds.Left - 1, SelectedTab.Bounds.Top - 2, SelectedTab.Width + 3, (SelectedTab.Height + 2));
+                        sbrBrush.Color = backColor;
+                        g.FillRectangle(sbrBrush, LastRect);
+                        pPen.Color = borderColor;
+                        g.DrawRectangle(pPen, LastRect);
+
+                        pPen.Color = backColor;
+                        // This erases the left edge of a right tab, where it meets the page.
+                        g.DrawLine(pPen, rect.Left, rect.Top + 1, rect.Left, rect.Bottom - 1);
+
+                        if (c.TabIconList != null && bmpIcon != null)
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextIconSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                            DrawingTool.DrawTextIcon(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter, bmpIcon, c.TextIconAlignment);
+                        }
+                        else
+                        {
+                            string tat = SelectedTab.Text;
+                            DrawingTool.DrawTextSH(g, rect, ColorTool.TransformHSV(backColor, 1, 1, ShadowBright), c.Font, tat, DvContentAlignment.MiddleCenter);
+                            DrawingTool.DrawText(g, rect, frontColor, c.Font, tat, DvContentAlignment.MiddleCenter);
+                        }
+                    }
+                }
+            }
+
+            // Only the objects made at the top of this method are freed here.
+            stringFormat.Dispose();
+            pPen.Dispose();
+            sbrBrush.Dispose();
+        }
+    }
+}
