@@ -2,8 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Net.Sockets;
 using Peldenia.Tool;
-using Peldenia.Communication.Ethernet;
-using Peldenia.Communication.Serial;
 
 namespace Peldenia.Communication.LS
 {

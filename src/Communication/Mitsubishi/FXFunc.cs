@@ -2,8 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.IO.Ports;
 using Peldenia.Tool;
-using Peldenia.Communication.Serial;
-using Peldenia.Communication.Ethernet;
 
 namespace Peldenia.Communication.Mitsubishi
 {

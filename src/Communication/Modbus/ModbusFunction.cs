@@ -2,8 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.IO.Ports;
 using Peldenia.Tool;
-using Peldenia.Communication.Ethernet;
-using Peldenia.Communication.Serial;
 
 namespace Peldenia.Communication.Modbus
 {

@@ -4,9 +4,6 @@ using System.Net.NetworkInformation;
 using System.IO.Ports;
 using Peldenia.Tool;
 using Peldenia.Communication.Mqtt;
-using uPLibrary.Networking.M2Mqtt;
-using uPLibrary.Networking.M2Mqtt.Messages;
-using testMQTT.Model;
 
 namespace Peldenia.Communication.Mqtt
 {

@@ -127,17 +127,18 @@ namespace Peldenia.Communication.TcpSocket
             // IPAddress.Parse accepts only a literal address, not a host name. A malformed string
             // throws here, to the caller, before any connect is attempted.
             IPEndPoint remote_ep = new IPEndPoint(IPAddress.Parse(strIPAddress), nPort);
-            
-            //비동기식 서버접속 이벤트 핸들러 등록
-            AsyncCallback on_connect = new AsyncCallback(OnConnect);
-            //비동기식 서버 접속 시작
-            sock.BeginConnect(remote_ep, on_connect, sock);
 
             //데이터 수신버퍼 초기화
             data = null;
             // ReceiveBufferSize must be set above zero before Connect, because every receive reads
-            // at most data.Length bytes. For example, 1024 gives reads of up to 1024 bytes.
+            // at most data.Length bytes. For example, 1024 gives reads of up to 1024 bytes. The
+            // buffer is made before BeginConnect, whose callback posts the first receive.
             data = new byte[nReceiveBufferSize];
+
+            //비동기식 서버접속 이벤트 핸들러 등록
+            AsyncCallback on_connect = new AsyncCallback(OnConnect);
+            //비동기식 서버 접속 시작
+            sock.BeginConnect(remote_ep, on_connect, sock);
         }
         /// <summary>
         /// 서버 데이타 전송
@@ -188,7 +189,7 @@ namespace Peldenia.Communication.TcpSocket
                 //비동기식 데이터 필요 이벤트 핸들러 등록
                 AsyncCallback received_data = new AsyncCallback(OnRecievedData);
                 //비동기식 데이터 필요 이벤트 시작 - 소켓으로 수신정보가 들어오면 등록된 핸들러로 이벤트 대리자 호출(non-Blocking)
-                sock.BeginReceive(data, 0, data.Length, SocketFlags.None, received_data, this);
+                sock.BeginReceive(data, 0, data.Length, SocketFlags.None, received_data, sock);
             }
             catch (Exception)
             {
@@ -284,13 +285,14 @@ namespace Peldenia.Communication.TcpSocket
         /// <param name="ar">  콜백함수로 전달한 사용자 정의 개체 상태 정보 </param>
         private void OnRecievedData(IAsyncResult ar)
         {
-            // The state object is this instance. The read itself uses the current sock field.
-            TcpClientSocket sock = (TcpClientSocket)ar.AsyncState;
+            // The read ends on the socket that started it, which stays at hand after Close has
+            // cleared the sock field.
+            Socket local_sock = (Socket)ar.AsyncState;
 
             try
             {
                 //클라이언트 소켓에 데이터를 받아 온다.
-                int nReadsize = this.sock.EndReceive(ar);
+                int nReadsize = local_sock.EndReceive(ar);
                 
                 // A zero-byte read means the remote side closed the connection, so it is reported
                 // as DisConnected and no new receive is posted.

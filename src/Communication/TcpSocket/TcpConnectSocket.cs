@@ -152,7 +152,7 @@ namespace Peldenia.Communication.TcpSocket
                 //비동기식 데이터 필요 이벤트 핸들러 등록
                 AsyncCallback received_data = new AsyncCallback(OnRecievedData);
                 //비동기식 데이터 필요 이벤트 시작 - 소켓으로 수신정보가 들어오면 등록된 핸들러로 이벤트 대리자 호출(non-Blocking)
-                sock.BeginReceive(data, 0, data.Length, SocketFlags.None, received_data, this);
+                sock.BeginReceive(data, 0, data.Length, SocketFlags.None, received_data, sock);
             }
             catch (Exception)
             {
@@ -197,14 +197,15 @@ namespace Peldenia.Communication.TcpSocket
         /// <param name="ar">  콜백함수로 전달한 사용자 정의 개체 상태 정보 </param>
         private void OnRecievedData(IAsyncResult ar)
         {
-            // The state object is this instance. The read itself uses the current sock field.
-            TcpConnectSocket Client = (TcpConnectSocket)ar.AsyncState;
+            // The read ends on the socket that started it, which stays at hand after Close has
+            // cleared the sock field.
+            Socket local_sock = (Socket)ar.AsyncState;
 
             try
             {
-                // This throws if Close has already cleared sock, and the catch blocks below report
-                // that as DisConnected.
-                int nReadsize = this.sock.EndReceive(ar);
+                // A read cut short by Close throws or reads nothing, and both are reported below as
+                // DisConnected.
+                int nReadsize = local_sock.EndReceive(ar);
 
                 if (nReadsize > 0)
                 {
@@ -222,7 +223,7 @@ namespace Peldenia.Communication.TcpSocket
                 else
                 {
                     //버퍼가 비어있으면.., 클라이언트와 연결 종료
-                    sock.Shutdown(SocketShutdown.Both);
+                    local_sock.Shutdown(SocketShutdown.Both);
                     // The peer sent zero bytes, which marks a graceful close. This side shuts down
                     // both directions before notifying the owner.
                     if (DisConnected != null) DisConnected(new TcpServerSocket.SocketEventArgs(this, null));

@@ -1,0 +1,68 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using Peldenia.Tool;
+using Peldenia.UI.Enumeration;
+using Xunit;
+
+namespace Peldenia.Tests
+{
+    public class DrawingToolTests
+    {
+        /// <summary>Bounds of the pixels of the given colour.</summary>
+        internal static Rectangle FindColor(Bitmap bmp, Color c)
+        {
+            int l = int.MaxValue, t = int.MaxValue, r = -1, b = -1;
+            for (int y = 0; y < bmp.Height; y++)
+                for (int x = 0; x < bmp.Width; x++)
+                    if (bmp.GetPixel(x, y).ToArgb() == c.ToArgb())
+                    {
+                        l = System.Math.Min(l, x); t = System.Math.Min(t, y);
+                        r = System.Math.Max(r, x); b = System.Math.Max(b, y);
+                    }
+            return r < 0 ? Rectangle.Empty : Rectangle.FromLTRB(l, t, r + 1, b + 1);
+        }
+
+        static Rectangle DrawIcon(DvContentAlignment align, DvTextIconAlignment tia)
+        {
+            using (var icon = new Bitmap(24, 24))
+            using (var bmp = new Bitmap(200, 60))
+            using (var g = Graphics.FromImage(bmp))
+            using (var ft = new Font(FontFamily.GenericSansSerif, 8))
+            {
+                using (var gi = Graphics.FromImage(icon)) gi.Clear(Color.Red);
+                g.Clear(Color.White);
+                DrawingTool.DrawTextIcon(g, new Rectangle(10, 0, 180, 60), Color.Black, ft, "", align, icon, tia);
+                return FindColor(bmp, Color.Red);
+            }
+        }
+
+        [Fact]
+        public void TextIconPutsTheIconWhereTheLayoutSays()
+        {
+            // Beside the text: at the left edge, centred on the block's height.
+            Assert.Equal(new Rectangle(10, 18, 24, 24), DrawIcon(DvContentAlignment.MiddleLeft, DvTextIconAlignment.LR_IconText));
+            // Above the text: centred across, YOffset below the top.
+            Assert.Equal(new Rectangle(88, 1, 24, 24), DrawIcon(DvContentAlignment.TopCenter, DvTextIconAlignment.TB_IconText));
+        }
+
+        [Fact]
+        public void RoundedPathsKeepTheirInputBounds()
+        {
+            using (var path = DrawingTool.RoundCorners(new Rectangle(10, 20, 100, 50), 5))
+            {
+                Assert.Equal((byte)PathPointType.CloseSubpath, (byte)(path.PathTypes.Last() & (byte)PathPointType.CloseSubpath));
+                var b = path.GetBounds();
+                Assert.Equal(new RectangleF(10, 20, 100, 50), new RectangleF((float)System.Math.Round(b.X), (float)System.Math.Round(b.Y), (float)System.Math.Round(b.Width), (float)System.Math.Round(b.Height)));
+            }
+            using (var path = new DrawingTool().RoundedCorner(new PointF(0, 0), new PointF(100, 0), new PointF(0, 100), 10))
+            {
+                var b = path.GetBounds();
+                Assert.Equal(new RectangleF(0, 0, 100, 100), new RectangleF((float)System.Math.Round(b.X), (float)System.Math.Round(b.Y), (float)System.Math.Round(b.Width), (float)System.Math.Round(b.Height)));
+                // The arc runs from the tangent point on one leg to the one on the other.
+                Assert.Contains(new PointF(10, 0), path.PathPoints.Select(p => new PointF((float)System.Math.Round(p.X), (float)System.Math.Round(p.Y))));
+                Assert.Contains(new PointF(0, 10), path.PathPoints.Select(p => new PointF((float)System.Math.Round(p.X), (float)System.Math.Round(p.Y))));
+            }
+        }
+    }
+}
