@@ -9,18 +9,22 @@ namespace Peldenia.Tests
 {
     public class DrawingToolTests
     {
-        /// <summary>Bounds of the pixels of the given colour.</summary>
-        internal static Rectangle FindColor(Bitmap bmp, Color c)
+        /// <summary>Bounds of the pixels of the given colour, each channel within tol.</summary>
+        internal static Rectangle FindColor(Bitmap bmp, Color c, int tol = 0)
         {
             int l = int.MaxValue, t = int.MaxValue, r = -1, b = -1;
             for (int y = 0; y < bmp.Height; y++)
                 for (int x = 0; x < bmp.Width; x++)
-                    if (bmp.GetPixel(x, y).ToArgb() == c.ToArgb())
+                    if (Near(bmp.GetPixel(x, y), c, tol))
                     {
                         l = System.Math.Min(l, x); t = System.Math.Min(t, y);
                         r = System.Math.Max(r, x); b = System.Math.Max(b, y);
                     }
             return r < 0 ? Rectangle.Empty : Rectangle.FromLTRB(l, t, r + 1, b + 1);
+        }
+        static bool Near(Color a, Color b, int tol)
+        {
+            return System.Math.Abs(a.R - b.R) <= tol && System.Math.Abs(a.G - b.G) <= tol && System.Math.Abs(a.B - b.B) <= tol;
         }
 
         static Rectangle DrawIcon(DvContentAlignment align, DvTextIconAlignment tia)

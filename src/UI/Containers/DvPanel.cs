@@ -1,7 +1,6 @@
 using Peldenia.UI.Enumeration;
 using Peldenia.UI.Theme;
 using Peldenia.UI.Theme.Interface;
-using Peldenia.UI.Utility;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

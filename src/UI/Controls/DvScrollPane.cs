@@ -1,12 +1,10 @@
 using System;
 using System.Drawing;
 
-using Peldenia.Container;
 using Peldenia.Tool;
 using Peldenia.UI.Theme;
 using Peldenia.UI.Theme.Interface;
 using System.Windows.Forms;
-using Peldenia.UI.Elements;
 
 namespace Peldenia.UI.Controls
 {

@@ -8,7 +8,7 @@ using Peldenia.UI.Theme.Interface;
 
 namespace Peldenia.UI.Theme
 {
-    public partial class BlackTheme : IDvTheme
+    public partial class BlackTheme : DvThemeBase, IDvTheme
     {
         #region < 색상 >
 
@@ -353,6 +353,77 @@ namespace Peldenia.UI.Theme
         /// </summary>
         private Color cRadioButtonColor = Color.FromArgb(15, 15, 15);
 
+        #endregion
+
+        #region < 색상 프로퍼티 >
+        public override Color BackColor { get { return cBackColor; } set { cBackColor = value; } }
+        public override Color BorderColor { get { return cBorderColor; } set { cBorderColor = value; } }
+        public override Color TextColor { get { return cTextColor; } set { cTextColor = value; } }
+        public override Color FrameColor { get { return cFrameColor; } set { cFrameColor = value; } }
+        public override Color StateButtonColor { get { return cStateButtonColor; } set { cStateButtonColor = value; } }
+        public override Color TitleColor { get { return cTitleColor; } set { cTitleColor = value; } }
+        public override Color DescriptionColor { get { return cDescriptionColor; } set { cDescriptionColor = value; } }
+        public override Color ButtonColor { get { return cButtonColor; } set { cButtonColor = value; } }
+        public override Color LabelColor { get { return cLabelColor; } set { cLabelColor = value; } }
+        public override Color NameBackColor { get { return cNameBackColor; } set { cNameBackColor = value; } }
+        public override Color ValueBackColor { get { return cValueBackColor; } set { cValueBackColor = value; } }
+        public override Color SwitchColor { get { return cSwitchColor; } set { cSwitchColor = value; } }
+        public override Color DefaultTextColor { get { return cDefaultTextColor; } set { cDefaultTextColor = value; } }
+        public override Color OnTextColor { get { return cOnTextColor; } set { cOnTextColor = value; } }
+        public override Color OffTextColor { get { return cOffTextColor; } set { cOffTextColor = value; } }
+        public override Color EmptyColor { get { return cEmptyColor; } set { cEmptyColor = value; } }
+        public override Color FillColor { get { return cFillColor; } set { cFillColor = value; } }
+        public override Color CursorColor { get { return cCursorColor; } set { cCursorColor = value; } }
+        public override Color BoxColor { get { return cBoxColor; } set { cBoxColor = value; } }
+        public override Color CheckColor { get { return cCheckColor; } set { cCheckColor = value; } }
+        public override Color BarColor { get { return cBarColor; } set { cBarColor = value; } }
+        public override Color GridLineColor { get { return cGridLineColor; } set { cGridLineColor = value; } }
+        public override Color RemarkColor { get { return cRemarkColor; } set { cRemarkColor = value; } }
+        public override Color SelectDaysBackColor { get { return cSelectDaysBackColor; } set { cSelectDaysBackColor = value; } }
+        public override Color DaysBackColor { get { return cDaysBackColor; } set { cDaysBackColor = value; } }
+        public override Color WeeklyBackColor { get { return cWeeklyBackColor; } set { cWeeklyBackColor = value; } }
+        public override Color MothlyBackColor { get { return cMothlyBackColor; } set { cMothlyBackColor = value; } }
+        public override Color SelectTextColor { get { return cSelectTextColor; } set { cSelectTextColor = value; } }
+        public override Color OnLampColor { get { return cOnLampColor; } set { cOnLampColor = value; } }
+        public override Color OffLampColor { get { return cOffLampColor; } set { cOffLampColor = value; } }
+        public override Color LampBackColor { get { return cLampBackColor; } set { cLampBackColor = value; } }
+        public override Color GraduationColor { get { return cGraduationColor; } set { cGraduationColor = value; } }
+        public override Color NeedleColor { get { return cNeedleColor; } set { cNeedleColor = value; } }
+        public override Color NeedlePointColor { get { return cNeedlePointColor; } set { cNeedlePointColor = value; } }
+        public override Color NeedleBorderColor { get { return cNeedleBorderColor; } set { cNeedleBorderColor = value; } }
+        public override Color OnColor { get { return cOnColor; } set { cOnColor = value; } }
+        public override Color OffColor { get { return cOffColor; } set { cOffColor = value; } }
+        public override Color PlusMinusButtonColor { get { return cPlusMinusButtonColor; } set { cPlusMinusButtonColor = value; } }
+        public override Color OnButtonColor { get { return cOnButtonColor; } set { cOnButtonColor = value; } }
+        public override Color OffButtonColor { get { return cOffButtonColor; } set { cOffButtonColor = value; } }
+        public override Color RowColor { get { return cRowColor; } set { cRowColor = value; } }
+        public override Color SelectRowColor { get { return cSelectRowColor; } set { cSelectRowColor = value; } }
+        public override Color ColumnColor { get { return cColumnColor; } set { cColumnColor = value; } }
+        public override Color SelectNodeColor { get { return cSelectNodeColor; } set { cSelectNodeColor = value; } }
+        public override Color RadioColor { get { return cRadioColor; } set { cRadioColor = value; } }
+        public override Color FillRadioColor { get { return cFillRadioColor; } set { cFillRadioColor = value; } }
+        public override Color VolumeColor { get { return cVolumeColor; } set { cVolumeColor = value; } }
+        public override Color ComboBoxColor { get { return cComboBoxColor; } set { cComboBoxColor = value; } }
+        public override Color ItemColor { get { return cItemColor; } set { cItemColor = value; } }
+        public override Color SelectItemColor { get { return cSelectItemColor; } set { cSelectItemColor = value; } }
+        public override Color ScrollBorderColor { get { return cScrollBorderColor; } set { cScrollBorderColor = value; } }
+        public override Color ScrollBarColor { get { return cScrollBarColor; } set { cScrollBarColor = value; } }
+        public override Color ScrollColor { get { return cScrollColor; } set { cScrollColor = value; } }
+        public override Color SelectScrollColor { get { return cSelectScrollColor; } set { cSelectScrollColor = value; } }
+        public override Color ScrollButtonColor { get { return cScrollButtonColor; } set { cScrollButtonColor = value; } }
+        public override Color SelectToolColor { get { return cSelectToolColor; } set { cSelectToolColor = value; } }
+        public override Color CategoryColor { get { return cCategoryColor; } set { cCategoryColor = value; } }
+        public override Color TitleBarColor { get { return cTitleBarColor; } set { cTitleBarColor = value; } }
+        public override Color TextBoxColor { get { return cTextBoxColor; } set { cTextBoxColor = value; } }
+        public override Color CheckedRadioButtonColor { get { return cCheckedRadioButtonColor; } set { cCheckedRadioButtonColor = value; } }
+        public override Color RadioButtonColor { get { return cRadioButtonColor; } set { cRadioButtonColor = value; } }
+        public override Color TabColor { get { return cTabColor; } set { cTabColor = value; } }
+        public override Color TabBorderColor { get { return cTabBorderColor; } set { cTabBorderColor = value; } }
+        public override Color TabTitleColor { get { return cTabTitleColor; } set { cTabTitleColor = value; } }
+        public override Color SelectedTabColor { get { return cSelectedTabColor; } set { cSelectedTabColor = value; } }
+        public override Color SelectedTabBorderColor { get { return cSelectedTabBorderColor; } set { cSelectedTabBorderColor = value; } }
+        public override Color SplitterColor { get { return cSplitterColor; } set { cSplitterColor = value; } }
+        public override ProfessionalColorTable MenuColorTable { get { return ctMenuColorTable; } }
         #endregion
 
 

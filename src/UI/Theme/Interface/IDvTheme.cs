@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 using Peldenia.UI.Controls;
-using Peldenia.UI.Struct;
 using Peldenia.UI.Dialogs;
 using Peldenia.UI.Containers;
 using System.Drawing.Drawing2D;
@@ -103,55 +102,10 @@ namespace Peldenia.UI.Theme.Interface
         /// </summary>
         void DrawButton(Graphics g, DvButton c, bool Down);
         void DrawLabel(Graphics g, DvLabel c);
-        void DrawValueLabel(Graphics g, DvValueLabel c);
-        void DrawSwitch(Graphics g, DvSwitch c);
-        /// <summary>
-        /// CurDown says whether the slider's cursor is held down, so the cursor can be drawn in its
-        /// dragged state.
-        /// </summary>
-        void DrawSliderH(Graphics g, DvSliderH c, bool CurDown);
-        void DrawSliderV(Graphics g, DvSliderV c, bool CurDown);
-        void DrawProgressH(Graphics g, DvProgressH c);
-        void DrawProgressV(Graphics g, DvProgressV c);
-        void DrawCheckBox(Graphics g, DvCheckBox c);
-        void DrawRadio(Graphics g, DvRadio c);
         void DrawBarGraphV(Graphics g, DvBarGraphV c);
         void DrawBarGraphH(Graphics g, DvBarGraphH c);
-        void DrawCalendar(Graphics g, DvCalendar c);
-        void DrawLamp(Graphics g, DvLamp c);
-        void DrawGauge(Graphics g, DvGauge c);
-        void DrawMeter(Graphics g, DvMeter c);
-        void DrawOnOff(Graphics g, DvOnOff c);
-        void DrawNumberBox(Graphics g, DvNumberBox c);
-        void DrawToggleButton(Graphics g, DvToggleButton c);
-        void DrawGraph(Graphics g, DvGraph c);
-        void DrawListBox(Graphics g, DvListBox c);
-        void DrawTable(Graphics g, DvTable c);
-        void DrawTreeView(Graphics g, DvTreeView c);
-        void DrawToolBox(Graphics g, DvToolBox c);
-        void DrawBarV(Graphics g, DvBarV c);
         void DrawBarH(Graphics g, DvBarH c);
-        void DrawVolume(Graphics g, DvVolume c);
-        void DrawComboBox(Graphics g, DvComboBox c);
-        /// <summary>
-        /// The drop-down list is a separate container from the combo box, so it is painted by its
-        /// own routine and needs its own scroll bar routine.
-        /// </summary>
-        void DrawComboBoxDropDown(Graphics g, DvComboBox.DropDownContainer c);
-        void DrawDateTimePicker(Graphics g, DvDateTimePicker c);
         void DrawTextBox(Graphics g, DvTextBox c);
-        void DrawDataGrid(Graphics g, DvDataGrid c);
-        /// <summary>
-        /// The data grid routines paint one cell inside the given rectangle and take the row's back
-        /// color from the caller, so the grid keeps control of layout and row striping.
-        /// </summary>
-        void DrawDataGridEditBox(Graphics g, DvDataGrid c, Rectangle rt);
-        void DrawDataGridBox(Graphics g, DvDataGrid c, Rectangle rt, Color BoxColor);
-        void DrawDataGridCheckBox(Graphics g, DvDataGrid c, Rectangle rt, Color BackColor, int BoxSize, bool Checked);
-        void DrawDataGridButton(Graphics g, DvDataGrid c, Rectangle rt, Color RowBackColor, bool bDown, string Text);
-        void DrawDataGridComboBox(Graphics g, DvDataGrid c, Rectangle rt, Color RowBackColor, DvDataGridComboBoxCell cell);
-        void DrawDataGridComboBoxDropDown(Graphics g, DvDataGridComboBoxCell.DataGridDropDownContainer c);        
-        void DrawRadioButton(Graphics g, DvRadioButton c);
         void DrawInput(Graphics g, DvInput c);
 
         /// <summary>
@@ -159,8 +113,6 @@ namespace Peldenia.UI.Theme.Interface
         /// serves every scroll pane.
         /// </summary>
         void DrawScrollBar(Graphics g, DvScrollPane c);
-        void DrawComboBoxDropDownScrollBar(Graphics g, DvComboBox.DropDownContainer c);
-        void DrawDataGridComboBoxDropDownScrollBar(Graphics g, DvDataGridComboBoxCell.DataGridDropDownContainer c);
         /// <summary>
         /// The overloads cover library controls and plain panels, so a container can also be
         /// painted in its disabled look.
