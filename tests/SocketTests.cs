@@ -137,7 +137,7 @@ namespace Peldenia.Tests
         public void ClientWithAFormRaisesItsEventsOnTheFormThread()
         {
             Exception error = null;
-            var ui = new Thread(() =>
+            Ui.Run(() =>
             {
                 var form = new Form();
                 form.Shown += (s, e) => ThreadPool.QueueUserWorkItem(_ =>
@@ -148,9 +148,6 @@ namespace Peldenia.Tests
                 });
                 Application.Run(form);
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(30000), "form did not close");
             if (error != null) throw error;
         }
     }

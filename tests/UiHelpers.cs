@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Peldenia.Tests
@@ -10,6 +13,33 @@ namespace Peldenia.Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>
+        /// Mono's WinForms serves windows and timers well only on the thread that first used it,
+        /// so every test's windows live on this one thread.
+        /// </summary>
+        static readonly BlockingCollection<Action> work = StartThread();
+
+        static BlockingCollection<Action> StartThread()
+        {
+            var queue = new BlockingCollection<Action>();
+            var thread = new Thread(() => { foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return queue;
+        }
+
+        /// <summary>Runs body on the windows' thread and waits for it.</summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         static void Call(Control c, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
