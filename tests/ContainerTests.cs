@@ -142,7 +142,7 @@ namespace Peldenia.Tests
                     form.Show();
                     var held = System.DateTime.Now;
                     Ui.Down(pane, bar, 95);
-                    while (pane.ScrollPosition == 80 && (System.DateTime.Now - held).TotalSeconds < 5) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    while (pane.ScrollPosition == 80 && (System.DateTime.Now - held).TotalSeconds < 120) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                     Assert.True((System.DateTime.Now - held).TotalMilliseconds >= 500);
                     Ui.Up(pane, bar, 95);
                     Assert.True(pane.ScrollPosition >= 120, pane.ScrollPosition.ToString());

@@ -22,10 +22,14 @@ namespace Peldenia.Tests
             return port;
         }
 
+        /// <summary>
+        /// The next event; Mono here now and then stalls a whole process for half a minute or
+        /// more, so the wait is long.
+        /// </summary>
         static T Take<T>(BlockingCollection<T> q)
         {
             T v;
-            Assert.True(q.TryTake(out v, 30000), "timed out");
+            Assert.True(q.TryTake(out v, 120000), "timed out");
             return v;
         }
 
