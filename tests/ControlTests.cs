@@ -120,7 +120,7 @@ namespace Peldenia.Tests
             Ui.Run(() =>
             {
                 var data = new System.Collections.Generic.List<BarGraphData> { new BarGraphData("A", 50, Color.Red), new BarGraphData("B", 100), new BarGraphData("C", 150) };
-                var h = new DvBarGraphH { Bounds = new Rectangle(5, 5, 300, 150), BarColor = Color.Blue };
+                var h = new DvBarGraphH { Bounds = new Rectangle(5, 5, 300, 150), BarColor = Color.Blue, GridLineColor = Color.Lime, XAxisGridCount = 4 };
                 var v = new DvBarGraphV { Bounds = new Rectangle(5, 5, 300, 150), BarColor = Color.Blue };
                 h.SetData(data);
                 v.SetData(data);
@@ -132,6 +132,11 @@ namespace Peldenia.Tests
                     // B reaches Maximum, and C is held there.
                     Assert.InRange(redH.Width * 2 - blueH.Width, -2, 2);
                     Assert.True(redH.Bottom < blueH.Top);
+                    // Four grid steps: five lines across the plot, the first under the bars.
+                    int lines = 0;
+                    for (int x = 0; x < bh.Width; x++)
+                        if (bh.GetPixel(x, 8).ToArgb() == Color.Lime.ToArgb()) lines++;
+                    Assert.Equal(5, lines);
                     var bv = Ui.Render(v);
                     Rectangle redV = DrawingToolTests.FindColor(bv, Color.Red), blueV = DrawingToolTests.FindColor(bv, Color.Blue);
                     Assert.InRange(redV.Height * 2 - blueV.Height, -2, 2);
