@@ -58,6 +58,11 @@ namespace Peldenia.Tests
                 Assert.Equal((byte)PathPointType.CloseSubpath, (byte)(path.PathTypes.Last() & (byte)PathPointType.CloseSubpath));
                 var b = path.GetBounds();
                 Assert.Equal(new RectangleF(10, 20, 100, 50), new RectangleF((float)System.Math.Round(b.X), (float)System.Math.Round(b.Y), (float)System.Math.Round(b.Width), (float)System.Math.Round(b.Height)));
+                // The corners are cut off; a point just inside the middle of each edge is kept.
+                foreach (var corner in new[] { new PointF(10, 20), new PointF(110, 20), new PointF(110, 70), new PointF(10, 70) })
+                    Assert.False(path.IsVisible(corner), corner.ToString());
+                foreach (var mid in new[] { new PointF(60, 21), new PointF(109, 45), new PointF(60, 69), new PointF(11, 45) })
+                    Assert.True(path.IsVisible(mid), mid.ToString());
             }
             using (var path = new DrawingTool().RoundedCorner(new PointF(0, 0), new PointF(100, 0), new PointF(0, 100), 10))
             {

@@ -745,7 +745,7 @@ namespace Peldenia.Tool
                 // AngleBetween returns the signed angle from e to f in degrees. Its sign picks the
                 // perpendicular of each edge that points toward the smaller angle between e and f.
                 // For the rectangle overload that side is the inside of the rectangle.
-                float wsa = (float)System.Windows.Vector.AngleBetween(e, f); //底角的外環性 wise angle
+                float wsa = (float)AngleBetween(e, f); //底角的外環性 wise angle
                 if (wsa < 0)
                 {
                     v = new Vector(e.Y, -e.X);
@@ -816,12 +816,21 @@ namespace Peldenia.Tool
                 // angle from w to v, both in degrees as AddArc expects. At a rectangle's top-left
                 // corner it starts at 180 and sweeps 90, running from the left edge to the top
                 // edge.
-                float angle = (float)System.Windows.Vector.AngleBetween(w, v);
-                path.AddArc(r, (float)System.Windows.Vector.AngleBetween(new Vector(1, 0), w), angle);
+                float angle = (float)AngleBetween(w, v);
+                path.AddArc(r, (float)AngleBetween(new Vector(1, 0), w), angle);
             }
             // CloseAllFigures adds the final straight edge from the last arc back to the first.
             path.CloseAllFigures();
             return path;
+        }
+
+        /// <summary>
+        /// Signed angle from a to b in degrees, as .NET's Vector.AngleBetween gives it (Mono's
+        /// drops the sign).
+        /// </summary>
+        private static double AngleBetween(Vector a, Vector b)
+        {
+            return Math.Atan2(a.X * b.Y - a.Y * b.X, a.X * b.X + a.Y * b.Y) * 180 / Math.PI;
         }
 
         /// <summary>
