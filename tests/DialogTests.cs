@@ -202,6 +202,7 @@ namespace Peldenia.Tests
                         r.OriginalTextBox.Focus();
                         r.Text = "200";
                         Assert.Equal("200 0 0", rgb());
+                        Assert.Equal(Color.FromArgb(200, 0, 0).ToArgb(), Ui.Find<DvLabel>(dlg, "lblColor").LabelColor.ToArgb());
                         Ui.Click(Ui.Find<DvButton>(dlg, "btnOk"));
                     };
                     Assert.Equal(Color.FromArgb(200, 0, 0).ToArgb(), dlg.ShowColorPicker("Colour", Color.FromArgb(0, 128, 128)).Value.ToArgb());

@@ -386,6 +386,7 @@ namespace Peldenia.UI.Dialogs
             if (byte.TryParse(this.txtR.Text, out byte_r) && byte.TryParse(this.txtG.Text, out byte_g) && byte.TryParse(this.txtB.Text, out byte_b))
             {
                 this.CurrentColor = Color.FromArgb(byte_r, byte_g, byte_b);
+                this.lblColor.LabelColor = CurrentColor;
 
                 double hue, sat, brt;
 
