@@ -72,6 +72,29 @@ namespace Peldenia.Tests
                 Assert.Contains(new PointF(10, 0), path.PathPoints.Select(p => new PointF((float)System.Math.Round(p.X), (float)System.Math.Round(p.Y))));
                 Assert.Contains(new PointF(0, 10), path.PathPoints.Select(p => new PointF((float)System.Math.Round(p.X), (float)System.Math.Round(p.Y))));
             }
+            // A corner pointing left: its tangent points lie either side of the ±180° line, and
+            // the arc still joins them the short way round.
+            using (var path = new DrawingTool().RoundedCorner(new PointF(0, 50), new PointF(100, 0), new PointF(100, 100), 10))
+            {
+                var ends = new[] { path.PathPoints[4], path.PathPoints.Last() }.Select(p => new PointF((float)System.Math.Round(p.X), (float)System.Math.Round(p.Y)));
+                Assert.Equal(new[] { new PointF(18, 41), new PointF(18, 59) }, ends.OrderBy(p => p.Y));
+            }
+        }
+    
+        [Fact]
+        public void MultiColorTextGivesEachCharacterItsColourPastThirtyTwo()
+        {
+            string text = new string('W', 39) + "M";
+            var colors = Enumerable.Repeat(Color.Black, 39).Concat(new[] { Color.Red }).ToArray();
+            using (var bmp = new Bitmap(600, 40))
+            using (var g = Graphics.FromImage(bmp))
+            using (var ft = new Font(FontFamily.GenericSansSerif, 8))
+            {
+                g.Clear(Color.White);
+                DrawingTool.DrawTextMultiColor(g, new Rectangle(0, 0, 600, 40), colors, ft, text, DvContentAlignment.MiddleLeft);
+                Rectangle red = FindColor(bmp, Color.Red, 60), black = FindColor(bmp, Color.Black, 60);
+                Assert.True(red.Width > 0 && red.Left >= black.Right - 2, red + " " + black);
+            }
         }
     }
 }

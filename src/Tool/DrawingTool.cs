@@ -278,7 +278,8 @@ namespace Peldenia.Tool
                         using (GraphicsPath iconGP = new GraphicsPath())
                         {
                             iconGP.AddString(IconText, IconTextFont.FontFamily, (int)IconTextFont.Style, IconTextFont.SizeInPoints, IconRT, fm);
-                            g.FillPath(new SolidBrush(IconTextColor), iconGP);
+                            brush.Color = IconTextColor;
+                            g.FillPath(brush, iconGP);
                             
                         }
                     }
@@ -288,7 +289,8 @@ namespace Peldenia.Tool
                         using (GraphicsPath iconGP = new GraphicsPath())
                         {
                             iconGP.AddString(Text, ft.FontFamily, (int)ft.Style, ft.SizeInPoints, TextRT, fm);
-                            g.FillPath(new SolidBrush(TextColor), iconGP);
+                            brush.Color = TextColor;
+                            g.FillPath(brush, iconGP);
                         } 
                     }
 
@@ -376,7 +378,8 @@ namespace Peldenia.Tool
                         using (GraphicsPath iconGP = new GraphicsPath())
                         {
                             iconGP.AddString(IconText, IconTextFont.FontFamily, (int)IconTextFont.Style, IconTextFont.SizeInPoints, IconRT, fm);
-                            g.FillPath(new SolidBrush(IconTextColor), iconGP);
+                            brush.Color = IconTextColor;
+                            g.FillPath(brush, iconGP);
                         }
                     }
 
@@ -385,7 +388,8 @@ namespace Peldenia.Tool
                         using (GraphicsPath iconGP = new GraphicsPath())
                         {
                             iconGP.AddString(Text, ft.FontFamily, (int)ft.Style, ft.SizeInPoints, TextRT, fm);
-                            g.FillPath(new SolidBrush(TextColor), iconGP);
+                            brush.Color = TextColor;
+                            g.FillPath(brush, iconGP);
                         }
                     }
 
@@ -464,16 +468,20 @@ namespace Peldenia.Tool
             stringFormat.LineAlignment = VAlign;
             stringFormat.Alignment = HAlign;
 
-            // This creates one measurable range per character. GDI+ accepts at most 32 ranges, so
-            // a Text longer than 32 chars makes SetMeasurableCharacterRanges throw.
-            var ranges = new CharacterRange[Text.Length];
-            for (int i = 0; i < Text.Length; i++)
-                ranges[i] = new CharacterRange(i, 1);
-            stringFormat.SetMeasurableCharacterRanges(ranges);
+            // This measures one range per character. GDI+ accepts at most 32 ranges at a time, so
+            // the characters are measured 32 at a time.
+            var regions = new Region[Text.Length];
+            for (int start = 0; start < Text.Length; start += 32)
+            {
+                var ranges = new CharacterRange[Math.Min(32, Text.Length - start)];
+                for (int i = 0; i < ranges.Length; i++)
+                    ranges[i] = new CharacterRange(start + i, 1);
+                stringFormat.SetMeasurableCharacterRanges(ranges);
 
-            // Measuring the whole string once gives each character's box where it sits in the full
-            // aligned layout in rt, including any line breaks.
-            var regions = g.MeasureCharacterRanges(Text, ft, rt, stringFormat);
+                // Measuring the whole string gives each character's box where it sits in the full
+                // aligned layout in rt, including any line breaks.
+                g.MeasureCharacterRanges(Text, ft, rt, stringFormat).CopyTo(regions, start);
+            }
 
             for (int i = 0; i < Text.Length; i++)
             {
@@ -904,8 +912,9 @@ namespace Peldenia.Tool
                 endAngle = startAngle;
                 swepAngle = -swepAngle;
             }
+            // Past π the short arc runs the other way round, so the sweep turns negative.
             if (swepAngle > Math.PI)
-                swepAngle = Math.PI - swepAngle;
+                swepAngle = swepAngle - 2 * Math.PI;
 
             GraphicsPath mPath = new GraphicsPath();
             mPath.AddLine(p1, toP1);
