@@ -70,6 +70,9 @@ namespace Peldenia.Tests
                     Assert.True(icon.Left >= 10 && icon.Top < frame.Top && icon.Bottom > frame.Top, icon + " " + frame);
                     Assert.Equal(Color.Navy.ToArgb(), bmp.GetPixel(100, 60).ToArgb());
                 }
+                // With no parent the box's own colour stands in for the parent's.
+                var loose = new DvGroupBox { Bounds = new Rectangle(0, 0, 200, 100), Title = "T", BackColor = Color.Navy };
+                Assert.Equal(Color.Navy.ToArgb(), Ui.Render(loose).GetPixel(1, 1).ToArgb());
             });
         }
 

@@ -448,6 +448,7 @@ namespace Peldenia.UI.Dialogs
             {
                 components.Dispose();
             }
+            if (disposing) bmColor.Dispose();
             base.Dispose(disposing);
         }
 

@@ -326,15 +326,17 @@ namespace Peldenia.UI.Theme
 
             // The caption box is filled over the frame's top line so the line seems to stop behind
             // the text. The brush rectangle is 1 px larger on each side so the blend reaches the
-            // edges.
-            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(RectTitle.X - 1, RectTitle.Y - 1, RectTitle.Width + 2, RectTitle.Height + 2), c.Parent.BackColor, colorBackDefault, 90))
+            // edges. Without a parent the box's own colour stands in for the parent's, as in the
+            // clear above.
+            Color colorParent = c.Parent != null ? c.Parent.BackColor : colorBackDefault;
+            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(RectTitle.X - 1, RectTitle.Y - 1, RectTitle.Width + 2, RectTitle.Height + 2), colorParent, colorBackDefault, 90))
             {
                 // The top 45 % of the caption takes the parent colour and the lower half takes the
                 // box colour. The short step from 0.45 to 0.5 puts a soft split right where the
                 // frame line runs under the caption.
                 ColorBlend cb = new ColorBlend();
                 cb.Positions = new float[] { 0, 0.45f, 0.5f, 1 };
-                cb.Colors = new Color[] { c.Parent.BackColor, c.Parent.BackColor, colorBackDefault, colorBackDefault };
+                cb.Colors = new Color[] { colorParent, colorParent, colorBackDefault, colorBackDefault };
                 brush.InterpolationColors = cb;
 
                 g.FillRectangle(brush, RectTitle);
