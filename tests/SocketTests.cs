@@ -48,9 +48,15 @@ namespace Peldenia.Tests
             var connected = new BlockingCollection<bool>();
             var received = new BlockingCollection<byte[]>();
             var gone = new BlockingCollection<TcpConnectSocket>();
-            server.ClientConnected += se => connected.Add(server.ClientList.Contains(se.Client)
-                && server.GetSocket(se.Client.IPAddress).Contains(se.Client)
-                && server.GetSocket(se.Client.IPAddress, se.Client.Port) == se.Client);
+            int accepted = 0;
+            server.ClientConnected += se =>
+            {
+                connected.Add(server.ClientList.Contains(se.Client)
+                    && server.GetSocket(se.Client.IPAddress).Contains(se.Client)
+                    && server.GetSocket(se.Client.IPAddress, se.Client.Port) == se.Client);
+                // A handler that throws does not stop the server accepting the next client.
+                if (accepted++ == 0) throw new InvalidOperationException("handler fault");
+            };
             server.DataRecieved += se => received.Add(se.Data);
             server.ClientDisConnected += se => gone.Add(se.Client);
             server.Open();
@@ -76,6 +82,7 @@ namespace Peldenia.Tests
             a.Shutdown(SocketShutdown.Both);
             a.Close();
             Assert.Equal(aLocal.Port, Take(gone).Port);
+            Assert.Equal(((IPEndPoint)b.LocalEndPoint).Port, Assert.Single(server.ClientList).Port);
 
             server.Close();
             Assert.Equal(0, b.Receive(new byte[1]));

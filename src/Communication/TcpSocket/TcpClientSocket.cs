@@ -169,6 +169,9 @@ namespace Peldenia.Communication.TcpSocket
             // event when BeginSend itself throws.
             try
             {
+                // An empty send has nothing to deliver, and its zero-byte completion would read as
+                // a lost connection in OnSend.
+                if (data.Length == 0) return;
                 //비동기 송신 완료 핸들러
                 AsyncCallback on_send = new AsyncCallback(OnSend);
                 //비동기 송신 시작
@@ -194,6 +197,14 @@ namespace Peldenia.Communication.TcpSocket
             catch (Exception)
             {
                 //복구되지 않는 예상하지 못한 응용 프로그램 오류가 있음
+                // The receive loop ends here, for example on a closed or reset socket, so this is
+                // reported as DisConnected.
+                //폴링
+                if (form != null)
+                {
+                    if (DisConnected != null) form.Invoke(DisConnected, this, new SocketEventArgs(this, null));
+                }else
+                if (DisConnected != null) DisConnected(this, new SocketEventArgs(this, null));
             }
         }
 
@@ -207,10 +218,12 @@ namespace Peldenia.Communication.TcpSocket
             // checked against the socket this attempt started on.
             Socket local_sock = (Socket)ar.AsyncState;
 
-            // Any exception while checking the connection or starting the receive is reported as
-            // ConnectFaild, not rethrown.
+            // Any exception while ending the connect, checking the connection or starting the
+            // receive is reported as ConnectFaild, not rethrown.
             try
             {
+                // EndConnect releases the attempt and throws when it failed.
+                local_sock.EndConnect(ar);
                 //서버와 연결되면
                 if (local_sock.Connected)
                 {

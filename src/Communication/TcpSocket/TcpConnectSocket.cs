@@ -91,10 +91,11 @@ namespace Peldenia.Communication.TcpSocket
         /// </summary>
         public void Close()
         {
-            // Shutdown only; the socket handle is not closed here. Dropping the reference means
+            // The socket is shut down, then its handle is released. Dropping the reference means
             // any later send or close through this object has no socket to use.
             if (sock.Connected) sock.Shutdown(SocketShutdown.Both);
             Thread.Sleep(10);
+            sock.Close();
             sock = null;
         }
 
@@ -131,6 +132,9 @@ namespace Peldenia.Communication.TcpSocket
             // Exceptions from BeginSend are discarded, so a failed send raises no event.
             try
             {
+                // An empty send has nothing to deliver, and its zero-byte completion would read as
+                // a lost connection in OnSend.
+                if (data.Length == 0) return;
                 //비동기 송신 완료 핸들러
                 AsyncCallback on_send = new AsyncCallback(OnSend);
                 //비동기 송신 시작
@@ -157,6 +161,9 @@ namespace Peldenia.Communication.TcpSocket
             catch (Exception)
             {
                 //복구되지 않는 예상하지 못한 응용 프로그램 오류가 있음
+                // The receive loop ends here, for example on a closed or reset socket, so the
+                // owner is told and can release the connection.
+                if (DisConnected != null) DisConnected(new TcpServerSocket.SocketEventArgs(this, null));
             }
         }
 

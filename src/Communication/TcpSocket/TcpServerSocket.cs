@@ -135,19 +135,22 @@ namespace Peldenia.Communication.TcpSocket
             listener = null;
 
             // 연결되어 있는 클라이언트 접속 끊기.
-            for (int i = 0; i < ClientList.Count; i++)
+            lock (ClientList)
             {
-                if (ClientList[i] != null)
+                for (int i = 0; i < ClientList.Count; i++)
                 {
-                    // Only clients whose socket still reports Connected are closed; the rest are
-                    // just dropped from the list.
-                    if (ClientList[i].Sock.Connected) { ClientList[i].Close(); }
+                    if (ClientList[i] != null)
+                    {
+                        // Every client whose socket has not been closed already is closed, which
+                        // releases its handle.
+                        if (ClientList[i].Sock != null) { ClientList[i].Close(); }
+                    }
+                    // The slot is set to null inside the loop, so the list keeps its count until
+                    // Clear and the index stays valid.
+                    ClientList[i] = null;
                 }
-                // The slot is set to null inside the loop, so the list keeps its count until Clear
-                // and the index stays valid.
-                ClientList[i] = null;
+                ClientList.Clear();
             }
-            ClientList.Clear();
 
             GC.Collect(); GC.WaitForPendingFinalizers();
         }
@@ -157,11 +160,14 @@ namespace Peldenia.Communication.TcpSocket
         /// <param name="str">전송할 문자</param>
         public void BroadcastSend(string str)
         {
-            // Every client must be non-null and the list must not change during the loop; a client
-            // added or removed on the accept thread meanwhile can skip or repeat an entry.
-            for (int i = 0; i < ClientList.Count; i++)
+            // The list is locked, so a client accepted or gone meanwhile on a socket thread
+            // neither skips nor repeats an entry.
+            lock (ClientList)
             {
-                ClientList[i].SendString(str);
+                for (int i = 0; i < ClientList.Count; i++)
+                {
+                    ClientList[i].SendString(str);
+                }
             }
         }
         /// <summary>
@@ -170,9 +176,12 @@ namespace Peldenia.Communication.TcpSocket
         /// <param name="data">전송할 바이너리 데이터.</param>
         public void BroadcastSend(byte[] data)
         {
-            for (int i = 0; i < ClientList.Count; i++)
+            lock (ClientList)
             {
-                ClientList[i].SendBytes(data);
+                for (int i = 0; i < ClientList.Count; i++)
+                {
+                    ClientList[i].SendBytes(data);
+                }
             }
         }
         /// <summary>
@@ -185,10 +194,13 @@ namespace Peldenia.Communication.TcpSocket
             List<TcpConnectSocket> sockets = new List<TcpConnectSocket>();
             // The IP is compared as a string, so it must match the text form held by each client
             // exactly.
-            var sp = from p in ClientList where p.IPAddress == ip select p;
-            foreach(TcpConnectSocket p in sp)
+            lock (ClientList)
             {
-                sockets.Add(p);
+                var sp = from p in ClientList where p.IPAddress == ip select p;
+                foreach(TcpConnectSocket p in sp)
+                {
+                    sockets.Add(p);
+                }
             }
             return sockets;
         }
@@ -202,12 +214,15 @@ namespace Peldenia.Communication.TcpSocket
         public TcpConnectSocket GetSocket(string ip, int port)
         {
             TcpConnectSocket socket = null;
-            var sp = from p in ClientList where p.IPAddress == ip && p.Port == port select p;
-            // If several sessions match, the last one in list order is returned; if none match,
-            // the result is null.
-            foreach (TcpConnectSocket p in sp)
+            lock (ClientList)
             {
-                socket = p;
+                var sp = from p in ClientList where p.IPAddress == ip && p.Port == port select p;
+                // If several sessions match, the last one in list order is returned; if none
+                // match, the result is null.
+                foreach (TcpConnectSocket p in sp)
+                {
+                    socket = p;
+                }
             }
             return socket;
         }
@@ -225,7 +240,7 @@ namespace Peldenia.Communication.TcpSocket
             client.DisConnected += client_DisConnected;
             // The client is added to the list before ClientConnected is raised, so handlers
             // already find it through GetSocket and broadcasts.
-            ClientList.Add(client);
+            lock (ClientList) ClientList.Add(client);
             if (form != null)
             {
                 if (ClientConnected != null)
@@ -256,18 +271,24 @@ namespace Peldenia.Communication.TcpSocket
                 // called again, so a slow ClientConnected handler delays acceptance of the next
                 // client.
                 System.Net.Sockets.Socket listener = (System.Net.Sockets.Socket)ar.AsyncState; NewConnection(listener.EndAccept(ar));
-                // Accepting goes on only while this line is reached; any exception above,
-                // including EndAccept on a closed listener, skips it and no more clients are
-                // accepted.
                 listener.BeginAccept(OnConnectRequest, listener);
             }
             catch (Exception)
             {
                 GC.Collect();GC.WaitForPendingFinalizers();
+                // A failed accept or a throwing ClientConnected handler does not end accepting.
+                // Only a listener released by Close does, as BeginAccept on it throws.
+                try { ((System.Net.Sockets.Socket)ar.AsyncState).BeginAccept(OnConnectRequest, ar.AsyncState); }
+                catch (ObjectDisposedException) { }
             }
         }
         private void client_DisConnected(SocketEventArgs se)
         {
+            // A client that has gone leaves the list and its socket is released before the
+            // handlers are told, so lookups and broadcasts no longer reach it.
+            lock (ClientList) ClientList.Remove(se.Client);
+            Socket sock = se.Client.Sock;
+            if (sock != null) sock.Close();
             if (form != null)
             {
                 if (ClientDisConnected != null)
