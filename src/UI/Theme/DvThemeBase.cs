@@ -300,11 +300,10 @@ namespace Peldenia.UI.Theme
             RectDropShadowBevel.Offset(0, 1);
 
             // The whole surface first takes the parent's colour, so the area above the frame and
-            // around the corners matches the surroundings.
-            if (c.Parent != null)
-                g.Clear(c.Parent.BackColor);
-            else
-                g.Clear(colorBackDefault);
+            // around the corners matches the surroundings. Without a parent the box's own colour
+            // stands in for it, here and under the caption.
+            Color colorParent = c.Parent != null ? c.Parent.BackColor : colorBackDefault;
+            g.Clear(colorParent);
 
             pPen.Color = ColorTool.TransformHSV(colorBackDefault, 1, 1, ShadowBright);
             ext.DrawRoundRectangle(pPen, RectDropShadowBevel, 5);
@@ -326,9 +325,7 @@ namespace Peldenia.UI.Theme
 
             // The caption box is filled over the frame's top line so the line seems to stop behind
             // the text. The brush rectangle is 1 px larger on each side so the blend reaches the
-            // edges. Without a parent the box's own colour stands in for the parent's, as in the
-            // clear above.
-            Color colorParent = c.Parent != null ? c.Parent.BackColor : colorBackDefault;
+            // edges.
             using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(RectTitle.X - 1, RectTitle.Y - 1, RectTitle.Width + 2, RectTitle.Height + 2), colorParent, colorBackDefault, 90))
             {
                 // The top 45 % of the caption takes the parent colour and the lower half takes the
