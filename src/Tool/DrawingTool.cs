@@ -95,10 +95,9 @@ namespace Peldenia.Tool
             {
                 using (var brush = new SolidBrush(TextColor))
                 {
-                    int a;
                     // The gap is dropped when Text is blank, so an icon alone is aligned on its
                     // own width.
-                    a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
+                    int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
                     SizeF Size = g.MeasureString(Text, ft);
                     // Sizes are rounded up to whole pixels so the text rectangle is never narrower
                     // than the measured string. For example, 40.3 × 15.2 becomes 41 × 16.
@@ -107,7 +106,7 @@ namespace Peldenia.Tool
                     // With a 16 × 16 icon that is 41 + 5 + 16 = 62 wide and 16 high. The switch
                     // then overrides X and/or Y for the chosen alignment; MiddleCenter and
                     // unlisted values keep the rectangle CenterRectangle returned.
-                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + a + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
+                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + gap + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
                     switch (ContentAlign)
                     {
                         case DvContentAlignment.TopLeft: TextIconRT.Y = rt.Y; TextIconRT.X = rt.X; break;
@@ -124,7 +123,7 @@ namespace Peldenia.Tool
                     // division, and the text sits YOffset (1 px) lower. The text starts after the
                     // icon width plus the gap, at block X + 16 + 5 = X + 21.
                     Rectangle IconRT = new Rectangle(TextIconRT.X, TextIconRT.Y + TextIconRT.Height / 2 - Icon.Height / 2, Icon.Width, Icon.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, size.Width, size.Height);
 
                     g.DrawImage(Icon, IconRT);
                     if (!string.IsNullOrWhiteSpace(Text))
@@ -159,7 +158,7 @@ namespace Peldenia.Tool
                     // at block X + 41/2 − 16/2 = X + 12. The text goes below icon height + gap +
                     // YOffset, at block Y + 22.
                     Rectangle IconRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - Icon.Width / 2, TextIconRT.Y + YOffset, Icon.Width, Icon.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset, size.Width, size.Height);
 
                     g.DrawImage(Icon, IconRT);
                     if (!string.IsNullOrWhiteSpace(Text))
@@ -179,11 +178,11 @@ namespace Peldenia.Tool
             {
                 using (var brush = new SolidBrush(TextColor))
                 {
-                    int a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
+                    int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
 
                     SizeF Size = g.MeasureString(Text, ft);
                     Size size = new Size((int)Math.Ceiling(Size.Width), (int)Math.Ceiling(Size.Height));
-                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + a + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
+                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + gap + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
                     switch (ContentAlign)
                     {
                         case DvContentAlignment.TopLeft: TextIconRT.Y = rt.Y; TextIconRT.X = rt.X; break;
@@ -199,7 +198,7 @@ namespace Peldenia.Tool
                     Rectangle IconRT = new Rectangle(TextIconRT.X, TextIconRT.Y + TextIconRT.Height / 2 - Icon.Height / 2, Icon.Width, Icon.Height);
                     // YOffset + 1 puts the text two pixels below its centred position, one more
                     // than in DrawTextIcon.
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, size.Width, size.Height);
 
                     if (!string.IsNullOrWhiteSpace(Text))
                         g.DrawString(Text, ft, brush, TextRT, fm);
@@ -228,7 +227,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - Icon.Width / 2, TextIconRT.Y + YOffset, Icon.Width, Icon.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset + 1, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset + 1, size.Width, size.Height);
                     if (!string.IsNullOrWhiteSpace(Text))
                         g.DrawString(Text, ft, brush, TextRT, fm);
                     fm.Dispose();
@@ -247,14 +246,14 @@ namespace Peldenia.Tool
                 using (var brush = new SolidBrush(TextColor))
                 {
                     if (IconTextFont == null) IconTextFont = ft;
-                    int a; a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
+                    int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
                     SizeF Size = g.MeasureString(Text, ft);
                     Size size = new Size((int)Math.Ceiling(Size.Width), (int)Math.Ceiling(Size.Height));
                     SizeF IconSize = g.MeasureString(IconText, IconTextFont);
                     Size iconsize = new Size((int)Math.Ceiling(IconSize.Width), (int)Math.Ceiling(IconSize.Height));
 
                     // The block width uses IconTextWidth, not the measured width of IconText.
-                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + a + IconTextWidth, size.Height > iconsize.Height ? size.Height : iconsize.Height));
+                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + gap + IconTextWidth, size.Height > iconsize.Height ? size.Height : iconsize.Height));
                     switch (ContentAlign)
                     {
                         case DvContentAlignment.TopLeft: TextIconRT.Y = rt.Y; TextIconRT.X = rt.X; break;
@@ -268,7 +267,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X, TextIconRT.Y + TextIconRT.Height / 2 - iconsize.Height / 2, IconTextWidth, iconsize.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, size.Width, size.Height);
 
                     // The LR layout fills glyph outlines built with GraphicsPath.AddString,
                     // passing SizeInPoints as the em size. The TB layout below draws with
@@ -322,7 +321,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - IconTextWidth / 2, TextIconRT.Y + YOffset, IconTextWidth, iconsize.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset, size.Width, size.Height);
 
                     if (!string.IsNullOrWhiteSpace(IconText)) // draw Icon
                     {
@@ -351,13 +350,13 @@ namespace Peldenia.Tool
                 using (var brush = new SolidBrush(TextColor))
                 {
                     if (IconTextFont == null) IconTextFont = ft;
-                    int a; a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
+                    int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
                     SizeF Size = g.MeasureString(Text, ft);
                     Size size = new Size((int)Math.Ceiling(Size.Width), (int)Math.Ceiling(Size.Height));
                     SizeF IconSize = g.MeasureString(IconText, IconTextFont);
                     Size iconsize = new Size((int)Math.Ceiling(IconSize.Width), (int)Math.Ceiling(IconSize.Height));
 
-                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + a + IconTextWidth, size.Height > iconsize.Height ? size.Height : iconsize.Height));
+                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + gap + IconTextWidth, size.Height > iconsize.Height ? size.Height : iconsize.Height));
                     switch (ContentAlign)
                     {
                         case DvContentAlignment.TopLeft: TextIconRT.Y = rt.Y; TextIconRT.X = rt.X; break;
@@ -371,7 +370,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X, TextIconRT.Y + TextIconRT.Height / 2 - iconsize.Height / 2 + YOffset, IconTextWidth, iconsize.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, size.Width, size.Height);
 
                     if (!string.IsNullOrWhiteSpace(IconText)) // draw Icon
                     {
@@ -422,7 +421,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - IconTextWidth / 2, TextIconRT.Y + YOffset + 1, IconTextWidth, iconsize.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset + 1, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset + 1, size.Width, size.Height);
 
                     if (!string.IsNullOrWhiteSpace(IconText)) // draw Icon
                     {
@@ -507,11 +506,10 @@ namespace Peldenia.Tool
             {
                 using (var brush = new SolidBrush(TextColor))
                 {
-                    int a;
-                    a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
+                    int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
                     SizeF Size = g.MeasureString(Text, ft);
                     Size size = new Size((int)Math.Ceiling(Size.Width), (int)Math.Ceiling(Size.Height));
-                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + a + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
+                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + gap + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
                     try
                     {
                         if (TextIconRT.Width > rt.Width - 14)  // 14 是當內容比整個按鈕寬時，前後各預留 7，若文字置中可保持整體中置
@@ -539,7 +537,7 @@ namespace Peldenia.Tool
                             // Here the text gets the block width minus the icon width instead of
                             // its measured width, so EllipsisCharacter trimming shortens it. In
                             // the example above a 16 px icon leaves 86 − 16 = 70 px.
-                            Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, TextIconRT.Width - IconRT.Width, Convert.ToInt32(size.Height));
+                            Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, TextIconRT.Width - IconRT.Width, size.Height);
 
                             g.DrawImage(Icon, IconRT);
                             if (!string.IsNullOrWhiteSpace(Text))
@@ -560,14 +558,14 @@ namespace Peldenia.Tool
                                 case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                             }
                             Rectangle IconRT = new Rectangle(TextIconRT.X, TextIconRT.Y + TextIconRT.Height / 2 - Icon.Height / 2, Icon.Width, Icon.Height);
-                            Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                            Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset, size.Width, size.Height);
 
                             g.DrawImage(Icon, IconRT);
                             if (!string.IsNullOrWhiteSpace(Text))
                                 g.DrawString(Text, ft, brush, TextRT, fm);
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     { }
                     fm.Dispose();
                 }
@@ -595,7 +593,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - Icon.Width / 2, TextIconRT.Y + YOffset, Icon.Width, Icon.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset, size.Width, size.Height);
 
                     g.DrawImage(Icon, IconRT);
                     if (!string.IsNullOrWhiteSpace(Text))
@@ -616,11 +614,11 @@ namespace Peldenia.Tool
             {
                 using (var brush = new SolidBrush(TextColor))
                 {
-                    int a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
+                    int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap; StringFormat fm = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
 
                     SizeF Size = g.MeasureString(Text, ft);
                     Size size = new Size((int)Math.Ceiling(Size.Width), (int)Math.Ceiling(Size.Height));
-                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + a + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
+                    var TextIconRT = MathTool.CenterRectangle(rt, new Size(size.Width + gap + Icon.Width, size.Height > Icon.Height ? size.Height : Icon.Height));
                     try
                     {
                         if (TextIconRT.Width > rt.Width - 14)  // 14 是當內容比整個按鈕寬時，前後各預留 7，若文字置中可保持整體中置
@@ -641,7 +639,7 @@ namespace Peldenia.Tool
                             // IconRT only supplies the width used to place and size the text,
                             // since this method draws no icon.
                             Rectangle IconRT = new Rectangle(TextIconRT.X + 7, TextIconRT.Y + TextIconRT.Height / 2 - Icon.Height / 2, Icon.Width, Icon.Height);
-                            Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, TextIconRT.Width - IconRT.Width, Convert.ToInt32(size.Height));
+                            Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, TextIconRT.Width - IconRT.Width, size.Height);
 
 
                             if (!string.IsNullOrWhiteSpace(Text))
@@ -662,14 +660,14 @@ namespace Peldenia.Tool
                                 case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                             }
                             Rectangle IconRT = new Rectangle(TextIconRT.X, TextIconRT.Y + TextIconRT.Height / 2 - Icon.Height / 2, Icon.Width, Icon.Height);
-                            Rectangle TextRT = new Rectangle(TextIconRT.X + a + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                            Rectangle TextRT = new Rectangle(TextIconRT.X + gap + IconRT.Width, TextIconRT.Y + TextIconRT.Height / 2 - size.Height / 2 + YOffset + 1, size.Width, size.Height);
 
 
                             if (!string.IsNullOrWhiteSpace(Text))
                                 g.DrawString(Text, ft, brush, TextRT, fm);
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     { }
                     fm.Dispose();
                 }
@@ -697,7 +695,7 @@ namespace Peldenia.Tool
                         case DvContentAlignment.BottomRight: TextIconRT.Y = rt.Bottom - TextIconRT.Height; TextIconRT.X = rt.Right - TextIconRT.Width; break;
                     }
                     Rectangle IconRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - Icon.Width / 2, TextIconRT.Y + YOffset, Icon.Width, Icon.Height);
-                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset + 1, Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+                    Rectangle TextRT = new Rectangle(TextIconRT.X + TextIconRT.Width / 2 - size.Width / 2, TextIconRT.Y + IconRT.Height + TextIconGap + YOffset + 1, size.Width, size.Height);
 
                     if (!string.IsNullOrWhiteSpace(Text))
                         g.DrawString(Text, ft, brush, TextRT, fm);
@@ -859,10 +857,10 @@ namespace Peldenia.Tool
             double nndy = angularPoint.Y - p2.Y;
 
             // 两个向量夹角的二分之一
-            double tan = Math.Abs(Math.Atan2(ppdy, ppdx) - Math.Atan2(nndy, nndx)) / 2;
+            double halfAngle = Math.Abs(Math.Atan2(ppdy, ppdx) - Math.Atan2(nndy, nndx)) / 2;
 
             // 切点到拐弯点的距离
-            double segment = radius / Math.Abs(Math.Tan(tan));
+            double segment = radius / Math.Abs(Math.Tan(halfAngle));
 
             double maxSegment;
 
@@ -879,7 +877,7 @@ namespace Peldenia.Tool
                 segment = maxSegment;
                 // Recomputing the radius from the clamped segment keeps segment = radius /
                 // tan(half angle) true, so the arc still touches both legs.
-                radius = (float)(maxSegment * Math.Abs(Math.Tan(tan)));
+                radius = (float)(maxSegment * Math.Abs(Math.Tan(halfAngle)));
             }
 
             // p1方向交点
@@ -891,7 +889,7 @@ namespace Peldenia.Tool
             // 拐弯点到圆心的向量多1倍
             double odx = angularPoint.X * 2 - toP1.X - toP2.X;
             // 拐弯点到圆心的向量多1倍
-            double ody = angularPoint.Y * 2 - toP1.Y - toP2.Y; ;
+            double ody = angularPoint.Y * 2 - toP1.Y - toP2.Y;
 
             // 圆心
             double ocLength = GetLength(odx, ody);
@@ -905,27 +903,27 @@ namespace Peldenia.Tool
             // 角度
             double endAngle = Math.Atan2(toP1.Y - originPoint.Y, toP1.X - originPoint.X);
             double startAngle = Math.Atan2(toP2.Y - originPoint.Y, toP2.X - originPoint.X);
-            double swepAngle = startAngle - endAngle;
-            if (swepAngle < 0)
+            double sweepAngle = startAngle - endAngle;
+            if (sweepAngle < 0)
             {
                 // Starting from the smaller of the two angles keeps the sweep positive.
                 endAngle = startAngle;
-                swepAngle = -swepAngle;
+                sweepAngle = -sweepAngle;
             }
             // Past π the short arc runs the other way round, so the sweep turns negative.
-            if (swepAngle > Math.PI)
-                swepAngle = swepAngle - 2 * Math.PI;
+            if (sweepAngle > Math.PI)
+                sweepAngle = sweepAngle - 2 * Math.PI;
 
             GraphicsPath mPath = new GraphicsPath();
             mPath.AddLine(p1, toP1);
             mPath.AddLine(p2, toP2);
             float StartX = originPoint.X - radius;
             float StartY = originPoint.Y - radius;
-            float EndX = 2 * radius;
+            float Diameter = 2 * radius;
             double AngleAdjust = 180 / Math.PI;
             // Atan2 returns radians, and AngleAdjust (180/π) converts them to the degrees AddArc
             // takes. The arc's bounding square is 2·radius on a side, centred on originPoint.
-            mPath.AddArc(StartX, StartY, EndX, EndX, (float)(endAngle * AngleAdjust), (float)(swepAngle * AngleAdjust));
+            mPath.AddArc(StartX, StartY, Diameter, Diameter, (float)(endAngle * AngleAdjust), (float)(sweepAngle * AngleAdjust));
 
             return mPath;
         }
@@ -951,9 +949,9 @@ namespace Peldenia.Tool
         /// </summary>
         public static float MessureTextIcon(Graphics g, Font ft, string Text, Bitmap Icon)
         {
-            int a = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap;
+            int gap = string.IsNullOrWhiteSpace(Text) ? 0 : TextIconGap;
             if (Icon != null)
-                return g.MeasureString(Text, ft).Width + a + Icon.Width;
+                return g.MeasureString(Text, ft).Width + gap + Icon.Width;
             else
                 return g.MeasureString(Text, ft).Width;
         }
