@@ -33,7 +33,7 @@ namespace Peldenia.Datas
             System.Text.StringBuilder temp = new System.Text.StringBuilder(255);
             // A missing key yields the empty default; values longer than 254 characters come back
             // cut off.
-            int i = NativeTool.GetPrivateProfileString(Section, Key, "", temp, 255, Path);
+            NativeTool.GetPrivateProfileString(Section, Key, "", temp, 255, Path);
             return temp.ToString();
         }
         #endregion

@@ -24,25 +24,24 @@ namespace Peldenia.Measure
         }
         public void Set(bool Value)
         {
-            bool v = Value;
-            if (prevState == v)
+            if (prevState == Value)
             {
                 // A change is reported only by a call made after the new value has held for
                 // ChatteringTime milliseconds, so Set must be polled.
                 if ((DateTime.Now - prevTime).TotalMilliseconds >= ChatteringTime)
                 {
-                    if (State != v)
+                    if (State != Value)
                     {
                         // Handlers run before State is updated and still see the old value.
-                        if (StateChanged != null) StateChanged(this, new ChatteringStateChangedEventArgs(v));
-                        State = v;
+                        if (StateChanged != null) StateChanged(this, new ChatteringStateChangedEventArgs(Value));
+                        State = Value;
                     }
                 }
             }
             else
             {
                 // Any flip restarts the steady-time count.
-                prevState = v;
+                prevState = Value;
                 prevTime = DateTime.Now;
             }
 

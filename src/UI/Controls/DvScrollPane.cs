@@ -104,14 +104,14 @@ namespace Peldenia.UI.Controls
                 if (max > 0) {
                     // When max is zero or negative (content fits), the position is forced to 0
                     // rather than clamped into an empty range.
-                    this.nScrollPosition = (int)MathTool.Constrain(this.nScrollPosition, 0, max);
+                    this.nScrollPosition = MathTool.Constrain(this.nScrollPosition, 0, max);
                 }else this.nScrollPosition = 0;
                 return this.nScrollPosition;
             }
             set {
                 int max = GetScrollMax();
                 if (max > 0){
-                    this.nScrollPosition = (int)MathTool.Constrain(value, 0, max);
+                    this.nScrollPosition = MathTool.Constrain(value, 0, max);
                 }else this.nScrollPosition = 0;
                 this.Invalidate();
             }
@@ -169,11 +169,11 @@ namespace Peldenia.UI.Controls
             // tick moves one row, giving about 20 rows per second after the initial delay.
             this.tmr.Tick += (o, s) => {
                 if (this.UpButtonState && (DateTime.Now - this.downTime).TotalMilliseconds >= 500){
-                    this.ScrollPosition = (int)MathTool.Constrain(this.ScrollPosition - this.RowHeight, 0, this.GetScrollMax());
+                    this.ScrollPosition = MathTool.Constrain(this.ScrollPosition - this.RowHeight, 0, this.GetScrollMax());
                     this.Invalidate();
                 }
                 if (this.DownButtonState && (DateTime.Now - this.downTime).TotalMilliseconds >= 500){
-                    this.ScrollPosition = (int)MathTool.Constrain(this.ScrollPosition + this.RowHeight, 0, this.GetScrollMax());
+                    this.ScrollPosition = MathTool.Constrain(this.ScrollPosition + this.RowHeight, 0, this.GetScrollMax());
                     this.Invalidate();
                 }
 
@@ -272,11 +272,11 @@ namespace Peldenia.UI.Controls
                 // one row.
                 if (UpButtonState) {
                     this.UpButtonState = false;
-                    this.ScrollPosition = (int)MathTool.Constrain(this.ScrollPosition - this.RowHeight, 0, max);
+                    this.ScrollPosition = MathTool.Constrain(this.ScrollPosition - this.RowHeight, 0, max);
                 }
                 if (DownButtonState) {
                     this.DownButtonState = false;
-                    this.ScrollPosition = (int)MathTool.Constrain(this.ScrollPosition + this.RowHeight, 0, max);
+                    this.ScrollPosition = MathTool.Constrain(this.ScrollPosition + this.RowHeight, 0, max);
                 }
 
                 if(TouchMode && ptTouchDown.HasValue){
@@ -315,12 +315,11 @@ namespace Peldenia.UI.Controls
         }
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            bool can = true;
             // The wheel only scrolls when the pointer is over this control's screen bounds; Parent
             // must be non-null here.
             Rectangle rect = this.Parent.RectangleToScreen(this.Bounds);
             Point loc = this.PointToScreen(e.Location);
-            if (can && CollisionTool.Check(rect, loc.X, loc.Y)) {
+            if (CollisionTool.Check(rect, loc.X, loc.Y)) {
                 int max = GetScrollMax();
                 // Integer division by 120 happens before negation, so a delta of 120 gives -1 row
                 // and partial deltas below 120 give 0.
@@ -385,12 +384,11 @@ namespace Peldenia.UI.Controls
         protected Rectangle GetScrollBarRect(){
             IDvTheme theme = DvTheme.CurrentTheme;
             if (theme != null) {
-                DvScrollPane self = this;
-                Rectangle rcb = new Rectangle(0, 0, self.Width - 1, self.Height - 2); // button rect area
+                Rectangle rcb = new Rectangle(0, 0, this.Width - 1, this.Height - 2); // button rect area
                 Rectangle rc = new Rectangle(rcb.X, rcb.Y, rcb.Width - DvScrollPane.ScrollBarWidth, rcb.Height); //control content area
                 Rectangle sb = new Rectangle(rc.Right, rcb.Y, DvScrollPane.ScrollBarWidth, rcb.Height); // ScrollBar area
 
-                Rectangle sp = new Rectangle(rc.Right, rcb.Y + DvScrollPane.ScrollBarWidth, DvScrollPane.ScrollBarWidth, rcb.Height - 36); // ScrollPanel area
+                Rectangle sp = new Rectangle(rc.Right, rcb.Y + DvScrollPane.ScrollBarWidth, DvScrollPane.ScrollBarWidth, rcb.Height - DvScrollPane.ScrollBarWidth * 2); // ScrollPanel area
 
                 return sp; // ScrollBar Rect
             }

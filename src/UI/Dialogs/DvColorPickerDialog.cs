@@ -167,7 +167,7 @@ namespace Peldenia.UI.Dialogs
                 // Maps the click to a row of the 256-pixel hue strip. Clamping to Bottom - 1 keeps
                 // the row in 0..255, so GetPixel stays inside the strip; e.Y = 300 gives 294 - 39
                 // = 255.
-                this.SaturationY = (int)MathTool.Constrain(e.Y, this.rtSat.Top, this.rtSat.Bottom - 1) - this.rtSat.Top;
+                this.SaturationY = MathTool.Constrain(e.Y, this.rtSat.Top, this.rtSat.Bottom - 1) - this.rtSat.Top;
                 // 채도 변경 ...
                 hue = this.SaturationColor.GetHue();
                 // Saturation grows left to right and brightness falls top to bottom; ColorX = 128
@@ -186,8 +186,8 @@ namespace Peldenia.UI.Dialogs
             if (CollisionTool.Check(this.rtColor, e.X, e.Y))
             {
                 //색상 변경
-                this.ColorX = (int)MathTool.Constrain(e.X - rtColor.Left, 0, 255);
-                this.ColorY = (int)MathTool.Constrain(e.Y - rtColor.Top, 0, 255);
+                this.ColorX = MathTool.Constrain(e.X - rtColor.Left, 0, 255);
+                this.ColorY = MathTool.Constrain(e.Y - rtColor.Top, 0, 255);
 
                 //색상 드래그 체크
                 bDownColor = true;
@@ -212,7 +212,7 @@ namespace Peldenia.UI.Dialogs
             {
                 // While dragging, the pointer may leave the strip; the clamp keeps the row at
                 // 0..255.
-                this.SaturationY = (int)MathTool.Constrain(e.Y, this.rtSat.Top, this.rtSat.Bottom - 1) - this.rtSat.Top;
+                this.SaturationY = MathTool.Constrain(e.Y, this.rtSat.Top, this.rtSat.Bottom - 1) - this.rtSat.Top;
                 // 채도 변경 ...
                 hue = this.SaturationColor.GetHue();
                 sat = MathTool.Map(ColorX, 0, 255, 0, 1);
@@ -224,8 +224,8 @@ namespace Peldenia.UI.Dialogs
             if (this.bDownColor)
             {
                 //색상 변경
-                this.ColorX = (int)MathTool.Constrain(e.X - this.rtColor.Left, 0, 255);
-                this.ColorY = (int)MathTool.Constrain(e.Y - this.rtColor.Top, 0, 255);
+                this.ColorX = MathTool.Constrain(e.X - this.rtColor.Left, 0, 255);
+                this.ColorY = MathTool.Constrain(e.Y - this.rtColor.Top, 0, 255);
 
                 hue = this.SaturationColor.GetHue();
                 sat = MathTool.Map(ColorX, 0, 255, 0, 1);
@@ -247,7 +247,7 @@ namespace Peldenia.UI.Dialogs
             
             if (this.bDownSat)
             {
-                this.SaturationY = (int)MathTool.Constrain(e.Y, this.rtSat.Top, this.rtSat.Bottom - 1) - this.rtSat.Top;
+                this.SaturationY = MathTool.Constrain(e.Y, this.rtSat.Top, this.rtSat.Bottom - 1) - this.rtSat.Top;
                 // 채도 변경 ...
                 hue = this.SaturationColor.GetHue();
                 sat = MathTool.Map(ColorX, 0, 255, 0, 1);
@@ -259,8 +259,8 @@ namespace Peldenia.UI.Dialogs
             if (this.bDownColor)
             {
                 //색상 변경
-                this.ColorX = (int)MathTool.Constrain(e.X - rtColor.Left, 0, 255);
-                this.ColorY = (int)MathTool.Constrain(e.Y - rtColor.Top, 0, 255);
+                this.ColorX = MathTool.Constrain(e.X - rtColor.Left, 0, 255);
+                this.ColorY = MathTool.Constrain(e.Y - rtColor.Top, 0, 255);
 
                 hue = this.SaturationColor.GetHue();
                 sat = MathTool.Map(ColorX, 0, 255, 0, 1);

@@ -408,7 +408,6 @@ namespace Peldenia.UI.Theme
             // neighbouring tabs stay apart.
             int gap = 3;
             int gap2 = 3;
-            int en_alpha = EnableAlpha;
             for (int i = 0; i < c.TabPages.Count; i++)
             {
                 TabPage tab = c.TabPages[i];
@@ -465,7 +464,7 @@ namespace Peldenia.UI.Theme
                     {
                         // The tab's own back colour is laid over its label at EnableAlpha, which
                         // tints unselected tabs.
-                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        sbrBrush.Color = Color.FromArgb(EnableAlpha, backColor);
                         g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
                     }
                 }
@@ -501,7 +500,7 @@ namespace Peldenia.UI.Theme
 
                     if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
                     {
-                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        sbrBrush.Color = Color.FromArgb(EnableAlpha, backColor);
                         g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
                     }
                 }
@@ -538,7 +537,7 @@ namespace Peldenia.UI.Theme
 
                     if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
                     {
-                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        sbrBrush.Color = Color.FromArgb(EnableAlpha, backColor);
                         g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
                     }
                 }
@@ -574,7 +573,7 @@ namespace Peldenia.UI.Theme
 
                     if (rect.Height - 6 > 0 && rect.Width - 6 > 0)
                     {
-                        sbrBrush.Color = Color.FromArgb(en_alpha, backColor);
+                        sbrBrush.Color = Color.FromArgb(EnableAlpha, backColor);
                         g.FillRectangle(sbrBrush, new Rectangle(rect.X + 3, rect.Y + 3, rect.Width - 6, rect.Height - 6));
                     }
                 }
