@@ -21,14 +21,14 @@ namespace Peldenia.Tool
         /// Outline of rt with the chosen corners rounded by radius (clipped to half the shorter
         /// side); the caller disposes the path.
         /// </summary>
-        private static GraphicsPath GetPath(Rectangle rt, int radius, bool lt, bool rt_, bool rb, bool lb)
+        private static GraphicsPath GetPath(Rectangle rt, int radius, bool leftTop, bool rightTop, bool rightBottom, bool leftBottom)
         {
             int d = System.Math.Max(0, System.Math.Min(radius * 2, System.Math.Min(rt.Width, rt.Height)));
             GraphicsPath path = new GraphicsPath();
-            if (lt && d > 0) path.AddArc(rt.Left, rt.Top, d, d, 180, 90); else path.AddLine(rt.Left, rt.Top, rt.Left, rt.Top);
-            if (rt_ && d > 0) path.AddArc(rt.Right - d, rt.Top, d, d, 270, 90); else path.AddLine(rt.Right, rt.Top, rt.Right, rt.Top);
-            if (rb && d > 0) path.AddArc(rt.Right - d, rt.Bottom - d, d, d, 0, 90); else path.AddLine(rt.Right, rt.Bottom, rt.Right, rt.Bottom);
-            if (lb && d > 0) path.AddArc(rt.Left, rt.Bottom - d, d, d, 90, 90); else path.AddLine(rt.Left, rt.Bottom, rt.Left, rt.Bottom);
+            if (leftTop && d > 0) path.AddArc(rt.Left, rt.Top, d, d, 180, 90); else path.AddLine(rt.Left, rt.Top, rt.Left, rt.Top);
+            if (rightTop && d > 0) path.AddArc(rt.Right - d, rt.Top, d, d, 270, 90); else path.AddLine(rt.Right, rt.Top, rt.Right, rt.Top);
+            if (rightBottom && d > 0) path.AddArc(rt.Right - d, rt.Bottom - d, d, d, 0, 90); else path.AddLine(rt.Right, rt.Bottom, rt.Right, rt.Bottom);
+            if (leftBottom && d > 0) path.AddArc(rt.Left, rt.Bottom - d, d, d, 90, 90); else path.AddLine(rt.Left, rt.Bottom, rt.Left, rt.Bottom);
             path.CloseFigure();
             return path;
         }

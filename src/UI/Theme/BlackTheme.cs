@@ -540,7 +540,7 @@ namespace Peldenia.UI.Theme
                 g.ResetClip();
 
                 //채도 조절자
-                var BarRectangles = new Point[]
+                var MarkerPoints = new Point[]
                 {
                     new Point(rtBar.Left, rtBar.Top + c.SaturationY),
                     new Point(rtBar.Left - 8, rtBar.Top + c.SaturationY - 5),
@@ -550,7 +550,7 @@ namespace Peldenia.UI.Theme
                 // The marker is a white triangle pointing right, tip on the bar's left edge at
                 // SaturationY, 8 pixels wide and 10 tall.
                 SolidBrush.Color = Color.White;
-                g.FillPolygon(SolidBrush, BarRectangles);
+                g.FillPolygon(SolidBrush, MarkerPoints);
             }
             finally { if (path != null) path.Dispose(); }
             // The outline is drawn after the image so it stays on top of the image edge.

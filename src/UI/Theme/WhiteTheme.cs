@@ -497,12 +497,12 @@ namespace Peldenia.UI.Theme
             // keeps the outlines aligned with the clipped images.
             int r = 3;
 
-            Rectangle clorRect = c.GetColorRect();
+            Rectangle colorRect = c.GetColorRect();
             Rectangle saturRect = c.GetSaturationRect();
             // These frames sit 1 pixel below the colour and saturation areas. They are drawn first
             // in a shade derived from BackColor, so only their bottom edge shows beneath the black
             // outline drawn later.
-            Rectangle clorBackRect = new Rectangle(clorRect.X, clorRect.Y + 1, clorRect.Width, clorRect.Height);
+            Rectangle colorBackRect = new Rectangle(colorRect.X, colorRect.Y + 1, colorRect.Width, colorRect.Height);
             Rectangle saturBackRect = new Rectangle(saturRect.X, saturRect.Y + 1, saturRect.Width, saturRect.Height);
 
             Bitmap bm = c.GetColorImage();
@@ -532,20 +532,20 @@ namespace Peldenia.UI.Theme
             eg.DrawRoundRectangle(p, saturRect, r);
 
             p.Color = ColorTool.TransformHSV(this.BackColor, 1.0, 1.0, 0.75);
-            eg.DrawRoundRectangle(p, clorBackRect, r);
-            using (var path = eg.GetRoundedRect(clorRect, r))
+            eg.DrawRoundRectangle(p, colorBackRect, r);
+            using (var path = eg.GetRoundedRect(colorRect, r))
             {
                 g.SetClip(path);
-                g.DrawImage(bm, clorRect);
+                g.DrawImage(bm, colorRect);
                 g.ResetClip();
             }
 
             p.Color = Color.Black;
-            eg.DrawRoundRectangle(p, clorRect, r);
+            eg.DrawRoundRectangle(p, colorRect, r);
 
             // ColorX and ColorY are relative to the colour area, so the area's origin is added.
             // For example, ColorX 10 on a rect at X 20 gives x 30.
-            int x = c.ColorX + clorRect.X, y = c.ColorY + clorRect.Y;
+            int x = c.ColorX + colorRect.X, y = c.ColorY + colorRect.Y;
 
             // A white ring of 6 px inside a black ring of 8 px, both centred on the point, keeps
             // the cursor visible on light and dark colours alike.
