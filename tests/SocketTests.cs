@@ -78,6 +78,18 @@ namespace Peldenia.Tests
             foreach (var s in new[] { a, b })
                 Assert.Equal(new byte[] { (byte)'h', (byte)'i', 7, 8 }, ReadExactly(s, 4));
 
+            // Clients that send and leave at once, as the README's client sends on Connected,
+            // are each heard and each dropped from the list.
+            for (int i = 0; i < 200; i++)
+            {
+                var c = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                c.Connect(IPAddress.Loopback, server.PortNum);
+                c.Send(new[] { (byte)i });
+                c.Close();
+            }
+            Assert.Equal(Enumerable.Range(0, 200), Enumerable.Range(0, 200).Select(_ => (int)Take(received)[0]).OrderBy(v => v));
+            for (int i = 0; i < 200; i++) Take(gone);
+
             var aLocal = (IPEndPoint)a.LocalEndPoint;
             a.Shutdown(SocketShutdown.Both);
             a.Close();

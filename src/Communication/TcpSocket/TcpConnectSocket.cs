@@ -77,9 +77,6 @@ namespace Peldenia.Communication.TcpSocket
             strIPAddress = ((IPEndPoint)(this.sock.RemoteEndPoint)).Address.ToString();
             // Address and port are cached, so they stay readable after sock is dropped in Close.
             nPort        = ((IPEndPoint)(this.sock.RemoteEndPoint)).Port;
-
-            //비동기식 데이터 필요 이벤트 핸들러 등록
-            SetupRecieveCallback();
         }
 
       
@@ -148,7 +145,7 @@ namespace Peldenia.Communication.TcpSocket
         /// <summary>
         /// 소켓 수신이벤트 핸들러 등록 
         /// </summary> 
-        private void SetupRecieveCallback()
+        internal void SetupRecieveCallback()
         {
             //수신 처리기를 설정한다.
             try

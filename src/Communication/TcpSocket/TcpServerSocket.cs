@@ -241,6 +241,10 @@ namespace Peldenia.Communication.TcpSocket
             // The client is added to the list before ClientConnected is raised, so handlers
             // already find it through GetSocket and broadcasts.
             lock (ClientList) ClientList.Add(client);
+            // Receiving starts only now that the handlers are attached and the client is listed,
+            // so data or a close that comes at once is neither lost nor leaves a stale entry.
+            //비동기식 데이터 필요 이벤트 핸들러 등록
+            client.SetupRecieveCallback();
             if (form != null)
             {
                 if (ClientConnected != null)
