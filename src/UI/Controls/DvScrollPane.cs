@@ -374,9 +374,9 @@ namespace Peldenia.UI.Controls
                 // Thumb height is proportional to visible/total content: 100 px visible of 400 px
                 // rows gives 25 px before clamping.
                 int sh = Convert.ToInt32((double)crect.Height / (this.GetItemCount() * RowHeight) * crect.Height);
-                // Clamped to at least 30 px and at most 90% of the track; 36 is the two button
-                // heights.
-                sh = Convert.ToInt32(MathTool.Constrain(sh, 30, (crect.Height - 36) * 0.9));
+                // Clamped to at least 30 px and at most 90% of the track, the height less the two
+                // buttons.
+                sh = Convert.ToInt32(MathTool.Constrain(sh, 30, (crect.Height - ScrollBarWidth * 2) * 0.9));
                 return sh;
             }
             return 0;

@@ -507,7 +507,7 @@ namespace Peldenia.UI.Theme
 
             Bitmap bm = c.GetColorImage();
 
-            p.Color = ColorTool.TransformHSV(this.BackColor, 1.0, 1.0, 0.75);
+            p.Color = ColorTool.TransformHSV(this.BackColor, 1.0, 1.0, ShadowBright);
             eg.DrawRoundRectangle(p, saturBackRect, r);
             using (var path = eg.GetRoundedRect(saturRect, r))
             {
@@ -531,7 +531,7 @@ namespace Peldenia.UI.Theme
             // The outline is drawn after the image so it covers the image's clipped edge.
             eg.DrawRoundRectangle(p, saturRect, r);
 
-            p.Color = ColorTool.TransformHSV(this.BackColor, 1.0, 1.0, 0.75);
+            p.Color = ColorTool.TransformHSV(this.BackColor, 1.0, 1.0, ShadowBright);
             eg.DrawRoundRectangle(p, colorBackRect, r);
             using (var path = eg.GetRoundedRect(colorRect, r))
             {
