@@ -285,11 +285,11 @@ namespace Peldenia.Tool
 
                     if (!string.IsNullOrWhiteSpace(Text)) // draw Text
                     {
-                        using (GraphicsPath iconGP = new GraphicsPath())
+                        using (GraphicsPath textGP = new GraphicsPath())
                         {
-                            iconGP.AddString(Text, ft.FontFamily, (int)ft.Style, ft.SizeInPoints, TextRT, fm);
+                            textGP.AddString(Text, ft.FontFamily, (int)ft.Style, ft.SizeInPoints, TextRT, fm);
                             brush.Color = TextColor;
-                            g.FillPath(brush, iconGP);
+                            g.FillPath(brush, textGP);
                         } 
                     }
 
@@ -384,11 +384,11 @@ namespace Peldenia.Tool
 
                     if (!string.IsNullOrWhiteSpace(Text)) // draw Text
                     {
-                        using (GraphicsPath iconGP = new GraphicsPath())
+                        using (GraphicsPath textGP = new GraphicsPath())
                         {
-                            iconGP.AddString(Text, ft.FontFamily, (int)ft.Style, ft.SizeInPoints, TextRT, fm);
+                            textGP.AddString(Text, ft.FontFamily, (int)ft.Style, ft.SizeInPoints, TextRT, fm);
                             brush.Color = TextColor;
-                            g.FillPath(brush, iconGP);
+                            g.FillPath(brush, textGP);
                         }
                     }
 
@@ -731,8 +731,6 @@ namespace Peldenia.Tool
             {
                 throw new ArgumentException();
             }
-            RectangleF[] rects = new RectangleF[points.Length];
-
             PointF point1, point2;
             Vector e, f, v, w;
             SizeF rs = new SizeF(2 * radius, 2 * radius);
@@ -805,9 +803,6 @@ namespace Peldenia.Tool
                     o.X = (float)((point2.Y - point1.Y + k1 * point1.X - k2 * point2.X) / (k1 - k2));
                     o.Y = (float)(point1.Y + k1 * (o.X - point1.X));
                 }
-
-
-                rects[i] = new RectangleF(o.X - 2, o.Y - 2, 4, 4);
 
                 // Negated, v and w point from the centre o back to the two tangent points on the
                 // original edges.
