@@ -954,7 +954,6 @@ namespace Peldenia.UI.Theme
         {
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            ExtendsGraphics ext = new ExtendsGraphics(g);
             g.Clear(BackColor);
 
             // The names' room runs across the value axis; the axis labels' room runs along it.

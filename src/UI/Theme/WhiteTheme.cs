@@ -448,14 +448,14 @@ namespace Peldenia.UI.Theme
             Pen p = new Pen(Color.Black);
             StringFormat sf = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 
-            Color btnC = BackColor;
+            Color backC = BackColor;
             Color splC = SplitterColor;
 
             // In LOCAL mode the control's own colours replace the theme colours. In any other mode
             // the theme's BackColor and SplitterColor apply.
             if (c.DrawMode == DvDrawMode.LOCAL)
             {
-                btnC = c.BackColor;
+                backC = c.BackColor;
                 splC = c.SplitterColor;
             }
 
